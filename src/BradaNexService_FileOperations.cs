@@ -7,6 +7,7 @@ using System.Linq;
 using System.ServiceProcess;
 using System.Configuration;
 using WEntSchedulerBL;
+using Shared;
 
 
 namespace VelvaTro

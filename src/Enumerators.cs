@@ -403,7 +403,20 @@ namespace VelvaTro
             WF_Escalations = 16,
             MOM_Escalations = 32,
             CORES_Escalations = 64,
-            WBS_BudgetUtilizationAlert = 128
+            WBS_BudgetUtilizationAlert = 128,
+            /// <summary>
+            /// MAIL_OPERATIONS ids of the external mails (the ExternalMailList values), used when
+            /// the operation list for external mails is built.
+            /// </summary>
+            WBS_ALERTS = 17,
+            UnGuidedWorkflow = 21,
+            GuidedWorkflow = 22,
+            WorkflowEscalations = 23,
+            MOMWorkflowEscalations = 24,
+            NewCorrespondence = 25,
+            BudgetUtilizationAlert = 55,
+            TransmittalAgeingDays = 87,
+            TimesheetApprovalAlert = 88
         }
 
         /// <summary>
@@ -590,6 +603,33 @@ namespace VelvaTro
 
 
 
+    }
+
+    /// <summary>
+    /// Holds the return codes of the program's functions
+    /// </summary>
+    public enum Returncodes
+    {
+        SUCCESS = 1,
+        FAILURE = -1
+    }
+
+    /// <summary>
+    /// Holds the result of a function call
+    /// </summary>
+    public enum Result
+    {
+        Success = 1,
+        Failed = -1
+    }
+
+    /// <summary>
+    /// Holds the object types whose mails are fetched: 5 for a project, 10 for a user
+    /// </summary>
+    public enum Nucleus_Project_Mail_FetchMail_ObjectType
+    {
+        Project = 5,
+        User = 10
     }
 
 }

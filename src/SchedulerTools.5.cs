@@ -5,8 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Net.Mail;
-using NucleusCore.Framework.BusinessObjects;
-using NucleusCore.Framework.BO;
 using NucleusCore.Framework.NETComponents;
 
 namespace VelvaTro
@@ -78,6 +76,7 @@ namespace VelvaTro
 					}
                     // The log text is added only after ExecuteSQL returns a non-negative result.
                     sLogData = sLogData + "Mails Deleted Successfully." ;
+                    functionReturnValue = 1;
 	        
 				}
 				catch (Exception ex)
@@ -90,8 +89,8 @@ namespace VelvaTro
 		 
 				}
      
-				// functionReturnValue is never changed, so the method returns -1 on success as
-				// well as on failure.
+				// functionReturnValue is set to 1 once the updates succeed, so the method returns
+				// 1 on success and -1 on failure.
 				return functionReturnValue;           
 }
 

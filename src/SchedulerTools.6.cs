@@ -11,9 +11,8 @@ namespace VelvaTro
     /// GetData and ExecuteSQL wrap oTools calls against its Native connection, so oTools must be
     /// set before any method is called.
     /// </summary>
-    public class SchedulerTools
+    public partial class SchedulerTools
     {
-        public Tools oTools;
 
         /// <summary>
         /// This public function applies windows security to pending document/order/workspace/genealogy folders of the native server

@@ -4,8 +4,6 @@ using System.Configuration.Install;
 using System.Data.SqlClient;
 using System.IO;
 using WEntSchedulerBL;
-using WEntScheduler;
-using WebMail.FTS;
 using System.ServiceProcess;
 using System.Net;
 using VelvaTro.SatelliteServer;

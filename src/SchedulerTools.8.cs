@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Wrench_Time_Miner;
 using System.IO;
 using System.Net;
 using System.Web;

@@ -3,7 +3,6 @@ using System.ServiceProcess;
 using Shared;
 using System.Net.NetworkInformation;
 using System.Net.Mail;
-using WEntScheduler_BL;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Windows.Forms;
@@ -603,15 +602,15 @@ namespace VelvaTro
 				}
                 roTools.CallLights += new Shared.Tools.DelegateCallLights(CallLights);
 				// Check Config File and Get Sever Url
-				oReturn = Manager.ReadData("SERVER","SERVER_URL",ref sServerURL,confPath,ref sErr);
+				oReturn = CTools.ReadConfigData("SERVER","SERVER_URL",ref sServerURL,confPath,ref sErr);
 				if (oReturn !=1)
 				{
                     throw new ApplicationException("Configuration URL is missing");
 				}
 	
-				oReturn = Manager.ReadData("SERVER","PROXY_URL",ref sProxyURL,confPath,ref sErr);
-				oReturn = Manager.ReadData("SERVER","PROXY_USER_NAME",ref sProxyUserName,confPath,ref sErr);
-				oReturn = Manager.ReadData("SERVER","PROXY_PASSWORD",ref sProxyPassword,confPath,ref sErr);
+				oReturn = CTools.ReadConfigData("SERVER","PROXY_URL",ref sProxyURL,confPath,ref sErr);
+				oReturn = CTools.ReadConfigData("SERVER","PROXY_USER_NAME",ref sProxyUserName,confPath,ref sErr);
+				oReturn = CTools.ReadConfigData("SERVER","PROXY_PASSWORD",ref sProxyPassword,confPath,ref sErr);
                 oReturn = Cryptography.Decrypt_String(sServerURL, ref sServerURLTemp, ref sErr);
                 oReturn = Cryptography.Decrypt_String(sProxyURL, ref sProxyURLTemp, ref sErr);
                 oReturn = Cryptography.Decrypt_String(sProxyUserName, ref sProxyUserNameTemp, ref sErr);
@@ -635,7 +634,7 @@ namespace VelvaTro
                 {
                     int iLocalServerID = -1;
                     string sTemp = "-1";
-                    if (Manager.ReadData("OPTIONS", "LOCAL_SERVER", ref sTemp, confPath, ref sErr) == 1) iLocalServerID = Convert.ToInt32(sTemp);
+                    if (CTools.ReadConfigData("OPTIONS", "LOCAL_SERVER", ref sTemp, confPath, ref sErr) == 1) iLocalServerID = Convert.ToInt32(sTemp);
                     roTools.LocalServerID = iLocalServerID;
                 }
                 catch (Exception) { }

@@ -1,10 +1,8 @@
 using System;
 using System.Data;
-using Enumerators;
+using static VelvaTro.Enumerators;
 using System.Web.Services;
 using System.Web;
-using Servers;
-using Mail;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 
@@ -193,8 +191,8 @@ namespace VelvaTro
             {
 
                 // sHour and sDay are not used by the query below.
-                string sHour = (oDatabaseType == DatabaseType.SqlServer) ? "hour" : "'h'";
-                string sDay = (oDatabaseType == DatabaseType.SqlServer) ? "day" : "'dd'";
+                string sHour = (oDatabaseType == DatabaseType.SQLServer) ? "hour" : "'h'";
+                string sDay = (oDatabaseType == DatabaseType.SQLServer) ? "day" : "'dd'";
 
                 arrSqls[0] = "*, SELECT DISTINCT WRSS.RUN_ID, UM.LOGIN_NAME, WR.OBJECT_TYPE, WR.OBJECT_ID, "
                             + "WRRH.ROUTING_ID, WRRH.ROUTING_SUB_ID,WMC.NOTIFICATION_DUE_HOURS, "
@@ -347,7 +345,7 @@ namespace VelvaTro
             try
             {
 
-                string sHour = (oDatabaseType == DatabaseType.SqlServer) ? "hour" : "'h'";
+                string sHour = (oDatabaseType == DatabaseType.SQLServer) ? "hour" : "'h'";
 
                 arrSqls[0] = "*, SELECT MOM_AI_ACTIONEE.ACTIONEE, MOM_ESCAL.LOGIN_NAME, MOM_ESCAL.ALERT_INTERVAL, "
                             + "MOM_ESCAL.NO_OF_ALERTS, MOM_ESCAL.MOM_ID, MOM_ESCAL.ITEM_ID, MOM_DETAILS.ITEM_DESCRIPTION, "
@@ -494,7 +492,7 @@ namespace VelvaTro
 
             try
             {
-                string sHour = (oDatabaseType == DatabaseType.SqlServer) ? "hour" : "'h'";
+                string sHour = (oDatabaseType == DatabaseType.SQLServer) ? "hour" : "'h'";
                 // Table 0 holds the notification settings, one row per correspondence. Table 1
                 // holds the users to notify. Both expose CORR_ID as MAIL_ID so they can be matched
                 // by Select.

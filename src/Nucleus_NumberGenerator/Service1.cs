@@ -27,7 +27,7 @@ namespace VelvaTro.Nucleus_NumberGenerator
     public delegate void GenerateNumberCompletedEventHandler(object sender, GenerateNumberCompletedEventArgs e);
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3038")]
-    public delegate void GetWrenchValuesCompletedEventHandler(object sender, GetWrenchValuesCompletedEventArgs e);
+    public delegate void GetCyleNixCompletedEventHandler(object sender, GetCyleNixCompletedEventArgs e);
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3038")]
     public delegate void GetNextAutoNumberCompletedEventHandler(object sender, GetNextAutoNumberCompletedEventArgs e);
@@ -42,7 +42,7 @@ namespace VelvaTro.Nucleus_NumberGenerator
     public delegate void GetSchemaManageNumberingTemplateCompletedEventHandler(object sender, GetSchemaManageNumberingTemplateCompletedEventArgs e);
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3038")]
-    public delegate void GetSchemaWrenchValuesCompletedEventHandler(object sender, GetSchemaWrenchValuesCompletedEventArgs e);
+    public delegate void GetSchemaCyleNixCompletedEventHandler(object sender, GetSchemaCyleNixCompletedEventArgs e);
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3038")]
     public delegate void GetSchemaNextAutoNumberCompletedEventHandler(object sender, GetSchemaNextAutoNumberCompletedEventArgs e);

@@ -78,19 +78,19 @@ namespace VelvaTro.Nucleus_Utilities {
         
         private System.Threading.SendOrPostCallback GetObjectPersonalFolderDetailsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback GetSchemaQuasaVioCreateFolderOperationCompleted;
+        private System.Threading.SendOrPostCallback GetSchemaWrenchDriveCreateFolderOperationCompleted;
         
         private System.Threading.SendOrPostCallback GetCustomPFCountOperationCompleted;
         
-        private System.Threading.SendOrPostCallback CreateQuasaVioFolderOperationCompleted;
+        private System.Threading.SendOrPostCallback CreateWrenchDriveFolderOperationCompleted;
         
         private System.Threading.SendOrPostCallback GetSchemaApplyWindowsSecurityToDirectoryOperationCompleted;
         
         private System.Threading.SendOrPostCallback ApplyWindowsSecurityToDirectoryOperationCompleted;
         
-        private System.Threading.SendOrPostCallback GetSchemaManageQuasaVioCheckOutXmlOperationCompleted;
+        private System.Threading.SendOrPostCallback GetSchemaManageWrenchDriveCheckOutXmlOperationCompleted;
         
-        private System.Threading.SendOrPostCallback ManageQuasaVioCheckOutXmlOperationCompleted;
+        private System.Threading.SendOrPostCallback ManageWrenchDriveCheckOutXmlOperationCompleted;
         
         private System.Threading.SendOrPostCallback GetNextIDOperationCompleted;
         
@@ -305,19 +305,19 @@ namespace VelvaTro.Nucleus_Utilities {
         
         public event GetObjectPersonalFolderDetailsCompletedEventHandler GetObjectPersonalFolderDetailsCompleted;
         
-        public event GetSchemaQuasaVioCreateFolderCompletedEventHandler GetSchemaQuasaVioCreateFolderCompleted;
+        public event GetSchemaWrenchDriveCreateFolderCompletedEventHandler GetSchemaWrenchDriveCreateFolderCompleted;
         
         public event GetCustomPFCountCompletedEventHandler GetCustomPFCountCompleted;
         
-        public event CreateQuasaVioFolderCompletedEventHandler CreateQuasaVioFolderCompleted;
+        public event CreateWrenchDriveFolderCompletedEventHandler CreateWrenchDriveFolderCompleted;
         
         public event GetSchemaApplyWindowsSecurityToDirectoryCompletedEventHandler GetSchemaApplyWindowsSecurityToDirectoryCompleted;
         
         public event ApplyWindowsSecurityToDirectoryCompletedEventHandler ApplyWindowsSecurityToDirectoryCompleted;
         
-        public event GetSchemaManageQuasaVioCheckOutXmlCompletedEventHandler GetSchemaManageQuasaVioCheckOutXmlCompleted;
+        public event GetSchemaManageWrenchDriveCheckOutXmlCompletedEventHandler GetSchemaManageWrenchDriveCheckOutXmlCompleted;
         
-        public event ManageQuasaVioCheckOutXmlCompletedEventHandler ManageQuasaVioCheckOutXmlCompleted;
+        public event ManageWrenchDriveCheckOutXmlCompletedEventHandler ManageWrenchDriveCheckOutXmlCompleted;
         
         public event GetNextIDCompletedEventHandler GetNextIDCompleted;
         

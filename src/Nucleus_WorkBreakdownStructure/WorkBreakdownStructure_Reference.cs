@@ -657,6 +657,26 @@ namespace VelvaTro.Nucleus_WorkBreakdownStructure {
                         roDsSchema,
                         rsError}, this.GetSchemaManageNotificationOperationCompleted, userState);
         }
+        
+        private void OnGetSchemaManageNotificationOperationCompleted(object arg) {
+            if ((this.GetSchemaManageNotificationCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetSchemaManageNotificationCompleted(this, new GetSchemaManageNotificationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        private bool IsLocalFileSystemWebService(string url) {
+            if (((url == null) 
+                        || (url == string.Empty))) {
+                return false;
+            }
+            System.Uri wsUri = new System.Uri(url);
+            if (((wsUri.Port >= 1024) 
+                        && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
+                return true;
+            }
+            return false;
+        }
         #pragma warning restore 1591
     }
 }

@@ -3,6 +3,7 @@ using System.Linq;
 using System.IO;
 using System.Data;
 using VelvaTro;
+using Shared;
 
 namespace Pop3
 {

@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Starts the service in the foreground under mono-service, with what it needs from stubs/: the
+# database (kept with its data) and the application-server stand-in. Event-log entries are
+# written as files under .run/eventlog/SolteRa/.
+set -eu
+ROOT="$(cd "$(dirname "$0")/.." && pwd)"
+RUN="$ROOT/.run"
+mkdir -p "$RUN/eventlog"
+bash "$ROOT/scripts/db.sh" velvatro
+bash "$ROOT/scripts/server.sh" start "$RUN" velvatro
+trap 'bash "$ROOT/scripts/server.sh" stop "$RUN"' EXIT
+dotnet build "$ROOT/src/VelvaTro.csproj" -nologo -v q
+OUT="$ROOT/src/bin/Debug/net48"
+export MONO_IOMAP=all MONO_EVENTLOG_TYPE="local:$RUN/eventlog" VELVATRO_RUN="$RUN"
+xvfb-run -a mono-service --no-daemon -d:"$OUT" -l:"$RUN/service.lock" "$OUT/VelvaTro.exe"
