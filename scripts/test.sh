@@ -12,4 +12,11 @@ dotnet build "$ROOT/tests/VelvaTro.Tests/VelvaTro.Tests.csproj" -nologo -v q
 OUT="$ROOT/tests/VelvaTro.Tests/bin/Debug/net48"
 cd "$OUT"
 export MONO_IOMAP=all MONO_EVENTLOG_TYPE="local:$RUN/eventlog" VELVATRO_RUN="$RUN"
-xvfb-run -a mono xunit.console.exe VelvaTro.Tests.dll -parallel none -noshadow
+set +e
+xvfb-run -a mono xunit.console.exe VelvaTro.Tests.dll -parallel none -noshadow -noappdomain | tee "$RUN/xunit.log"
+iRc=${PIPESTATUS[0]}
+set -e
+# The runner's summary as the plain closing line 'N passed, N failed, N skipped'.
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$RUN/xunit.log" |
+  awk '{ print $1 - $2 - $3 - $4 " passed, " $2 + $3 " failed, " $4 " skipped" }'
+exit $iRc
