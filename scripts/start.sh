@@ -9,7 +9,7 @@ mkdir -p "$RUN/eventlog"
 bash "$ROOT/scripts/db.sh" velvatro
 bash "$ROOT/scripts/server.sh" start "$RUN" velvatro
 trap 'bash "$ROOT/scripts/server.sh" stop "$RUN"' EXIT
-dotnet build "$ROOT/src/VelvaTro.csproj" -nologo -v q
+flock /tmp/velvatro-build.lock dotnet build "$ROOT/src/VelvaTro.csproj" -nologo -v q
 OUT="$ROOT/src/bin/Debug/net48"
 export MONO_IOMAP=all MONO_EVENTLOG_TYPE="local:$RUN/eventlog" VELVATRO_RUN="$RUN"
 xvfb-run -a mono-service --no-daemon -d:"$OUT" -l:"$RUN/service.lock" "$OUT/VelvaTro.exe"

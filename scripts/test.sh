@@ -8,12 +8,12 @@ rm -rf "$RUN"; mkdir -p "$RUN/eventlog"
 bash "$ROOT/scripts/db.sh" velvatro_test --fresh
 bash "$ROOT/scripts/server.sh" start "$RUN" velvatro_test
 trap 'bash "$ROOT/scripts/server.sh" stop "$RUN"' EXIT
-dotnet build "$ROOT/tests/VelvaTro.Tests/VelvaTro.Tests.csproj" -nologo -v q
+flock /tmp/velvatro-build.lock dotnet build "$ROOT/tests/VelvaTro.Tests/VelvaTro.Tests.csproj" -nologo -v q
 OUT="$ROOT/tests/VelvaTro.Tests/bin/Debug/net48"
 cd "$OUT"
 export MONO_IOMAP=all MONO_EVENTLOG_TYPE="local:$RUN/eventlog" VELVATRO_RUN="$RUN"
 set +e
-xvfb-run -a mono xunit.console.exe VelvaTro.Tests.dll -parallel none -noshadow -noappdomain | tee "$RUN/xunit.log"
+xvfb-run -a mono xunit.console.exe VelvaTro.Tests.dll -parallel none -noshadow -noappdomain "$@" | tee "$RUN/xunit.log"
 iRc=${PIPESTATUS[0]}
 set -e
 # The runner's summary as the plain closing line 'N passed, N failed, N skipped'.
