@@ -12,4 +12,7 @@ trap 'bash "$ROOT/scripts/server.sh" stop "$RUN"' EXIT
 flock /tmp/velvatro-build.lock dotnet build "$ROOT/src/VelvaTro.csproj" -nologo -v q
 OUT="$ROOT/src/bin/Debug/net48"
 export MONO_IOMAP=all MONO_EVENTLOG_TYPE="local:$RUN/eventlog" VELVATRO_RUN="$RUN"
-xvfb-run -a mono-service --no-daemon -d:"$OUT" -l:"$RUN/service.lock" "$OUT/VelvaTro.exe"
+# mono-service's host program is run from a copy beside the exe, so that Application.StartupPath (the
+# folder of the entry assembly) is the exe's folder, where WrenchConfig.xml and TEMP are looked up.
+cp /usr/lib/mono/4.5/mono-service.exe "$OUT/"
+xvfb-run -a mono "$OUT/mono-service.exe" -d:"$OUT" -l:"$RUN/service.lock" "$OUT/VelvaTro.exe"

@@ -512,11 +512,11 @@ namespace VelvaTro
                 // If either query fails, nothing is processed.
                 if (iRetFileIndex == 1 && iRetFileReplica == 1)
                 {
-                    // With no replica rows at status 2, nothing is processed at all, including
-                    // files on server 1.
+                    // Files on server 1 need no replica row, so only the file list must be
+                    // non-empty.
                     if (oDsFileIndex != null && oDsFileReplica != null &&
                         oDsFileIndex.Tables.Count > 0 && oDsFileReplica.Tables.Count > 0 &&
-                        oDsFileIndex.Tables[0].Rows.Count > 0 && oDsFileReplica.Tables[0].Rows.Count > 0)
+                        oDsFileIndex.Tables[0].Rows.Count > 0)
                     {
                         foreach (DataRow oDr in oDsFileIndex.Tables[0].Rows)
                         {
@@ -575,8 +575,9 @@ namespace VelvaTro
                                     }
                                     //Set TN_FILE_PATH
                                     sTnPath = sFolderPath + "\\" + iIndexFileId.ToString() + "thumbnail.jpeg";
-                                    //Saves the jpeg file to physical path
-                                    oBitmap.Save(sTnPath);
+                                    //Saves the thumbnail to physical path, as PNG like Save(path); through a FileStream,
+                                    //since Mono's GDI+ would open the path without MONO_IOMAP's mapping of backslashes
+                                    using (FileStream oFs = File.Create(sTnPath)) oBitmap.Save(oFs, System.Drawing.Imaging.ImageFormat.Png);
 
                                 }
                                 //update TN_STATUS and TN_FILE_PATH

@@ -395,14 +395,14 @@ namespace VelvaTro
                                 for (int i = 0; i < lstWSID.Count; i++)
                                 {
                                     DRows = null;
-                                    // A status update is built only when no directory row reports
-                                    // _PROCESS_STATUS_ -1. Slots that are left unset stay null in
-                                    // sSQLs.
-                                    DRows = dsResultInfo.Tables["INPUT_DIRECTORY"].Select("_PROCESS_STATUS_ = -1");
+                                    // A queue row is marked done when it has directory rows and
+                                    // none of them reports _PROCESS_STATUS_ -1. Rows skipped above
+                                    // have no directory row; their slots stay null in sSQLs.
+                                    DRows = dsResultInfo.Tables["INPUT_DIRECTORY"].Select("WS_ID = " + lstWSID[i].ToString() + " AND _PROCESS_STATUS_ = -1");
                                     if (DRows.Length < 1)
                                     {
-                                        DRows = dsResultInfo.Tables["INPUT_DIRECTORY"].Select("_PROCESS_STATUS_ = 1");
-                                        sSQLs[i] = "UPDATE WRENCH_DRIVE_AFFECTIVITY_STATUS SET STATUS = 1 WHERE WS_ID = "+ DRows[0]["WS_ID"]?.ToString() + " AND SERVER_ID = "+DRows[0]["SERVER_ID"]?.ToString();
+                                        DRows = dsResultInfo.Tables["INPUT_DIRECTORY"].Select("WS_ID = " + lstWSID[i].ToString() + " AND _PROCESS_STATUS_ = 1");
+                                        if (DRows.Length > 0) sSQLs[i] = "UPDATE WRENCH_DRIVE_AFFECTIVITY_STATUS SET STATUS = 1 WHERE WS_ID = "+ DRows[0]["WS_ID"]?.ToString() + " AND SERVER_ID = "+DRows[0]["SERVER_ID"]?.ToString();
                                     }
                                 }
                                 iReturn = ExecuteSQL(sSQLs,ref nStatus,ref sErr);

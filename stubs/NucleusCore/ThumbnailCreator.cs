@@ -20,7 +20,9 @@ namespace NucleusCore.Framework.NETComponents
 		{
 			try
 			{
-				using (Image oImage = Image.FromFile(path))
+				// Read through a FileStream: Mono's Image.FromFile hands the path to GDI+ without MONO_IOMAP's mapping of backslashes.
+				using (System.IO.FileStream oStream = System.IO.File.OpenRead(path))
+				using (Image oImage = Image.FromStream(oStream))
 				{
 					double dScale = Math.Min(1.0, Math.Min((double)iMaxSize / oImage.Width, (double)iMaxSize / oImage.Height));
 					int iWidth = Math.Max(1, (int)Math.Round(oImage.Width * dScale));

@@ -1,5 +1,6 @@
 // Stand-in of the application server's WorkBreakdownStructure service (WorkBreakdownStructure.asmx): only the web
-// methods the scheduler calls; scheduling tasks answers success.
+// methods the scheduler calls; scheduling tasks sets each task's WBS_DETAILS.STATUS from 0 (open) to 1 (scheduled), which
+// the scheduler's next auto-initiation reads back.
 using System;
 using System.Data;
 using System.Web.Services;
@@ -32,8 +33,17 @@ namespace NucleusServer
         [SoapDocumentMethod(CallLog.NS + "TaskScheduleAndStartWorkflow", RequestNamespace = CallLog.NS, ResponseNamespace = CallLog.NS, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
         public int TaskScheduleAndStartWorkflow(ref string sToken, ref bool bStartWorkflow, ref DataSet roDsInput, ref string[] rsError)
         {
-            CallLog.Write("WorkBreakdownStructure", "TaskScheduleAndStartWorkflow", 1, rsError, "bStartWorkflow=" + bStartWorkflow.ToString() + "; " + CallLog.Describe(roDsInput), "");
-            return 1;
+            int iRetVal = -1;
+            string sInputs = "bStartWorkflow=" + bStartWorkflow.ToString() + "; " + CallLog.Describe(roDsInput);
+            try
+            {
+                foreach (DataRow drTask in roDsInput.Tables["INPUT_MAIN"].Rows)
+                    CallLog.Execute("UPDATE WBS_DETAILS SET STATUS = 1 WHERE TASK_ID = @p0 AND STATUS = 0", drTask["TASK_ID"]);
+                iRetVal = 1;
+            }
+            catch (Exception ex) { rsError = CallLog.Error(ex); }
+            finally { CallLog.Write("WorkBreakdownStructure", "TaskScheduleAndStartWorkflow", iRetVal, rsError, sInputs, ""); }
+            return iRetVal;
         }
     }
 }
