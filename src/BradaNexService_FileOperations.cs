@@ -475,7 +475,7 @@ namespace VelvaTro
                 if (!System.Diagnostics.EventLog.SourceExists("VelvaTro_FileOperations"))
                 {
                     // Creating an event source needs administrative rights and runs in the
-                    // constructor. Any failure here is swallowed by the empty catch below.
+                    // constructor. Any failure here falls back to the default timer set up below.
                     System.Diagnostics.EventLog.CreateEventSource("VelvaTro_FileOperations", "SolteRa");
                 }
                 // This replaces the Source set in InitializeComponent and binds the log to the
@@ -512,8 +512,14 @@ namespace VelvaTro
 
                 timer.Elapsed += new System.Timers.ElapsedEventHandler(ServiceTimer_Tick);
             }
-            catch
-            { }
+            catch (Exception exg)
+            {
+                if (timer == null) timer = new System.Timers.Timer();
+                timer.Interval = iOneHourValue;
+                timer.Elapsed += new System.Timers.ElapsedEventHandler(ServiceTimer_Tick);
+                try { evgSchedulerLog.WriteEntry("Error : " + exg.Message + "\n"); }
+                catch { }
+            }
         }
 
         private void ServiceTimer_Tick(object sender, System.Timers.ElapsedEventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Xunit;
 
 namespace VelvaTro.Tests
@@ -26,6 +27,19 @@ namespace VelvaTro.Tests
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT FOLDER_ID FROM MAIL_RECIPIENTS WHERE MAIL_ID = 2")));
             Assert.Contains("DEL_EXP_MAIL_AUTO : completed successfully", sEntry);
             Assert.DoesNotContain("CLR_TEMP_AUTO", sEntry);
+        }
+
+        [Fact]
+        public void IntervalPastTheTimersRangeFallsBackToOneHour()
+        {
+            Db.Schedule(new string[] { "DEL_EXP_MAIL_AUTO" });
+            Db.Execute("UPDATE SCHEDULER_TYPE_MASTER SET SCHEDULER_INTERVAL = 600 WHERE CATEGORY_ID = 1");
+
+            BradaNexService_FileOperations oService = new BradaNexService_FileOperations();
+
+            System.Timers.Timer oTimer = (System.Timers.Timer)typeof(BradaNexService_FileOperations)
+                .GetField("timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oService);
+            Assert.Equal(60 * 60 * 1000, oTimer.Interval);
         }
     }
 }
