@@ -175,6 +175,8 @@ namespace Pop3
                     else
                     {
                         sLog += ". Mail Fetched successfully, No new Mail Fetched.";
+                        bFetchMail = false;
+                        break;
                     }
 
                     if (!oDsFormatData.Tables["ATTACHMENTS"].Columns.Contains("PATHNAME"))

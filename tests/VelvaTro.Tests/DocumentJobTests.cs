@@ -59,6 +59,7 @@ namespace VelvaTro.Tests
             string sEntry = Db.Tick("FETCH_CORR_AUTO");
 
             Assert.Contains("FETCH_CORR_AUTO : completed successfully", sEntry);
+            Assert.DoesNotContain("Error :", sEntry);
             Assert.Equal("P1-IN-0001 1 10,P1-IN-0002 1 10,CORR-L20-1 -2 20", Rows("SELECT DOC_NO, ORDER_ID, GENO_KEY FROM DOC_INFO ORDER BY IDOC_ID"));
             Assert.Equal("1 Drawing query,2 Site visit,3 Level notice", Rows("SELECT IDOC_ID, MAIL_SUBJECT FROM DOC_CORRESPONDENCE ORDER BY CORR_ID"));
             Assert.Equal("1 001 1,2 002 1,3 001 -2", Rows("SELECT CORR_ID, UNIQUE_ID, ORDER_ID FROM PROJECT_MAIL_DETAILS ORDER BY ID"));
