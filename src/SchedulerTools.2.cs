@@ -326,7 +326,8 @@ namespace VelvaTro
                     // that field being set before this call.
                     if (IsGenoSecure() == 1)
                     {
-                            FileEncrypt(SourceFileName, desFileName, FileID, sServerUrl, ref ErrorOnFailure);
+                            if (FileEncrypt(SourceFileName, desFileName, FileID, sServerUrl, ref ErrorOnFailure) != 1)
+                                throw (new Exception(ErrorOnFailure));
                             iIsEncrypted = 1;
                     }
                     else
@@ -339,6 +340,7 @@ namespace VelvaTro
                 catch (Exception ex)
                 {
                     ErrorOnFailure = ex.Message;
+                    throw;
                 }
                 ssSQLSource[0] = "INSERT INTO FILE_INDEX (FILE_ID, VAULT_PATH, SERVER_ID,IS_ENCRYPTED) VALUES(" + FileID.ToString() + ", '" + CompileSQL(desFileName) + "', 1," + iIsEncrypted + ")";
                 if (ExecuteSQL(ssSQLSource, ref riUpdCount, ref ErrorOnFailure) < 1)
