@@ -102,14 +102,18 @@ namespace VelvaTro
                     #endregion
                 }
 
-                oNucleus_GateWay.AddAssociatedDocument(ref oInputDS, ref sAllXMLs);
+                if (oNucleus_GateWay.AddAssociatedDocument(ref oInputDS, ref sAllXMLs) != (int)Result.Success)
+                {
+                    throw new Exception(sAllXMLs);
+                }
 
             }
             catch (Exception ex)
             {
                 // Any exception, including a failed schema fetch, ends the whole batch. The
-                // message is kept only in the local sErr, and the caller receives no result.
+                // exception is passed on to the caller.
                 sErr = ex.Message;
+                throw;
             }
             finally
             {
