@@ -256,10 +256,10 @@ namespace VelvaTro
                             if (oSourceFileDs.Tables[0].Rows[0]["REP_VAULT_PATH"] != DBNull.Value &&
                                 oSourceFileDs.Tables[0].Rows[0]["REP_VAULT_PATH"].ToString() != string.Empty)
                             {
-                                // On this local replica branch iRet is never set to 1, so the
-                                // method returns -1 even when File.Copy succeeds. File.Copy also
-                                // throws if the destination already exists.
+                                // On this local replica branch iRet is set to 1 once File.Copy
+                                // succeeds. File.Copy also throws if the destination already exists.
                                 File.Copy(sSourceValutPath, DestinationFileName);
+                                iRet = 1;
                             }
                             else
                             {
@@ -656,12 +656,13 @@ namespace VelvaTro
             {
 
                 // A "not well-formed XML" reply is retried once with a new server object and temp
-                // path. iStatus and iBytesRead are not reset, so the retry resumes from the
-                // offsets the failed attempt reached, not from byte 0.
+                // path. iStatus and iBytesRead are reset, so the retry starts again from byte 0.
                 if (Ex.Message.ToString().Contains("Response is not well-formed XML."))
                 {
                     try
                     {
+                        iStatus = 1;
+                        iBytesRead = 0;
                         if (InitialiseSatelliteServer(vsServerURL, ref oSrv, ref rsErr) == 1)
                         {
                             //Construct temporary file path
