@@ -70,12 +70,15 @@ namespace VelvaTro
 
                 foreach (DataRow oRow in oDataSet.Tables[0].Rows)
                 {
+                    int iFileID = -1;
+                    int iTargetServerID = -1;
+                    bool bMarkedProcessing = false;
                     try
                     {
                         String Replicated_Status = string.Empty;
-                        int iFileID = Convert.ToInt32(oRow["FILE_ID"].ToString());
+                        iFileID = Convert.ToInt32(oRow["FILE_ID"].ToString());
                         int iOriginalServerID = Convert.ToInt32(oRow["ORIGINAL_SERVER_ID"].ToString());
-                        int iTargetServerID = Convert.ToInt32(oRow["TARGET_SERVER_ID"].ToString());
+                        iTargetServerID = Convert.ToInt32(oRow["TARGET_SERVER_ID"].ToString());
 
                         // If the FILE_REPLICA lookup fails or finds no row, the status stays at
                         // Raised, so the request is still processed.
@@ -87,6 +90,7 @@ namespace VelvaTro
 
                         // status to "Processing"
                         UpdateReplicationStatus(iFileID, iTargetServerID, (int)ReplicationStatus.Processing, ref Replicated_Status);
+                        bMarkedProcessing = true;
 
                         String sOriginalServerURL = oRow["ORIGINAL_SERVER_URL"].ToString().Trim();
                         String sTargetServerURL = oRow["TARGET_SERVER_URL"].ToString().Trim();
@@ -98,11 +102,11 @@ namespace VelvaTro
                         //Call that function to transfer file to generate Abssolute Path in the destination server.
                         if (TransferFile(iOriginalServerID, iTargetServerID, sOriginalServerURL, sTargetServerURL, sOriginalVaultPath, sTargetVaultPath, ref sErrInfo) < 1)
                         {
-                            // These values are not written anywhere, because the loop continues
-                            // straight away and the row keeps the Processing status set above.
+                            // The Failed status is stored so that a later run retries this row.
                             iStatusInfo = (int)ReplicationStatus.Failed;
                             sRemarks = "Replication Failed";
                             sLogData = sLogData + sErrInfo + Environment.NewLine;
+                            UpdateReplicationStatus(iFileID, iTargetServerID, iStatusInfo, ref Replicated_Status);
                             // move on next replication request.
                             continue;
                         }
@@ -140,6 +144,11 @@ namespace VelvaTro
                     {
                         // An exception in one row is logged and does not stop the remaining rows.
                         sLogData = sLogData + oEx.Message + Environment.NewLine;
+                        if (bMarkedProcessing)
+                        {
+                            String sStatusErr = String.Empty;
+                            UpdateReplicationStatus(iFileID, iTargetServerID, (int)ReplicationStatus.Failed, ref sStatusErr);
+                        }
                     }
                 }//foreach (DataRow oRow in oDataSet.Tables[0].Rows)
 
