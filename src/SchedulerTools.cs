@@ -288,8 +288,8 @@ namespace VelvaTro
                                     oDrNew["AGEING_DAYS_PRIORITY"] = 2;
                                     oDrNew["MAIL_SUBJECT"] = sSubject;
                                     oDrNew["MAIL_DIRECTION"] = 0;
-                                    oDrNew["LETTER_DATE"] = Convert.ToDateTime(oDsPOP3Mails.Tables["MailDetails"].Rows[0]["RECEIVEDTIME"].ToString()).ToString("yyyy/MMM/dd HH:mm:ss", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
-                                    oDrNew["CORR_RECEIPT_DATE"] =  Convert.ToDateTime(oDsPOP3Mails.Tables["MailDetails"].Rows[0]["RECEIVEDTIME"].ToString()).ToString("yyyy/MMM/dd HH:mm:ss", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
+                                    oDrNew["LETTER_DATE"] = Convert.ToDateTime(rdrMails["RECEIVEDTIME"].ToString()).ToString("yyyy/MMM/dd HH:mm:ss", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
+                                    oDrNew["CORR_RECEIPT_DATE"] =  Convert.ToDateTime(rdrMails["RECEIVEDTIME"].ToString()).ToString("yyyy/MMM/dd HH:mm:ss", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
                                     oDrNew["UNIQUE_MAIL_ID"] = rdrMails["UNIQUE_MAIL_ID"].ToString();
                                     if (iCorrsponSource == 1) oDrNew["CORR_SOURCE"] = 1; else if (iCorrsponSource == 0) oDrNew["CORR_SOURCE"] = 0; else oDrNew["CORR_SOURCE"] = System.DBNull.Value;
                                     if (iCorrsponSource == 1) oDrNew["IS_CONFIDENTIAL"] = 1; else if (iCorrsponSource == 0) oDrNew["IS_CONFIDENTIAL"] = 0;
@@ -410,7 +410,7 @@ namespace VelvaTro
 
                                     if (iObjectType == 5 || iObjectType == 1)
                                     {
-							LinkCorrespondenceToProject(iProjectID,iCorrId1, "", ref sErr);
+							if (LinkCorrespondenceToProject(iProjectID,iCorrId1, "", ref sErr) != 1) throw new ApplicationException(sErr);
                                         rdrMails["COR_MAIL_ID"] = iCorrId1;
 
 										//Update max. correspondence fetch date
