@@ -52,7 +52,7 @@ namespace VelvaTro
                     " FROM CONFIG_EXTERNAL_MAIL " +
                     " WHERE LOGIN_NAME ='" + EscapeQuotes(sTo) + "' AND OPERATION_id = " + ((int)eMailOption).ToString();
                 iRetval = GetData(arrList1, ref ExternalMail, ref sFetchErr);
-                if (iRetval == 1)
+                if (iRetval == 1 && ExternalMail.Tables[0].Rows.Count > 0)
                 {
                     if (ExternalMail.Tables[0].Rows[0]["SEND_MAIL_USER"].ToString() != string.Empty)
                     {
@@ -153,7 +153,7 @@ namespace VelvaTro
                     " FROM CONFIG_EXTERNAL_MAIL " +
                     " WHERE LOGIN_NAME ='" + EscapeQuotes(sTo) + "' AND OPERATION_id = " + ((int)eMailOption).ToString();
                 iRetval = GetData(arrList1, ref ExternalMail, ref sFetchErr);
-                if (iRetval == 1)
+                if (iRetval == 1 && ExternalMail.Tables[0].Rows.Count > 0)
                 {
                     if (ExternalMail.Tables[0].Rows[0]["SEND_MAIL_USER"].ToString() != string.Empty)
                     {
