@@ -157,7 +157,12 @@ namespace VelvaTro
 
                 }
             }
-            catch { }
+            catch (Exception exErr)
+            {
+                rsErr = exErr.Message;
+                iReturn = -1;
+                goto ret;
+            }
             // Reached after a successful fetch, even if some or all mails failed.
             iReturn = 1;
         ret:
@@ -275,11 +280,11 @@ namespace VelvaTro
                         if (sMailMessage == string.Empty)
                         {
                             // ESC_DAYS is not selected by the query above. If the column is
-                            // absent, the indexer throws, and the outer catch ends the whole loop.
+                            // absent, the delay is left blank.
                             sMailMessage = " This is an automated mail set for the " + sObject + ". \r\n "
                                          + "The " + sObject + " was scheduled to get advanced "
                                          + " to the next stage of the workflow on " + drTable["MAIL_DATE"].ToString() + ". \r\n "
-                                         + "DELAY IN DAYS : " + drTable["ESC_DAYS"].ToString() + ". \r\n";
+                                         + "DELAY IN DAYS : " + (drTable.Table.Columns.Contains("ESC_DAYS") ? drTable["ESC_DAYS"].ToString() : string.Empty) + ". \r\n";
                             iReturn = Get_ObjectDetails(iObjectID, drTable["OBJECT_TYPE"].ToString(), ref sMailMessage, ref rsErr);
                             if (iReturn == -1)
                             {
@@ -316,7 +321,12 @@ namespace VelvaTro
                     sLogMessage += "Mails Send : " + iMailsSent.ToString() + "\n";
                 }
             }
-            catch { }
+            catch (Exception exErr)
+            {
+                rsErr = exErr.Message;
+                iReturn = -1;
+                goto ret;
+            }
             iReturn = 1;
         ret:
             return iReturn;
