@@ -155,16 +155,16 @@ namespace VelvaTro
         public string GetMachineIp()
         {
             string sMachineName = string.Empty;
-            string FIP = string.Empty;
+            string sMachineIp = string.Empty;
             try
             {
                 sMachineName = System.Environment.MachineName;
                 System.Net.IPHostEntry he = System.Net.Dns.GetHostByName(sMachineName);
                 System.Net.IPAddress[] ips = he.AddressList;
-                FIP = ips[0].ToString();
+                sMachineIp = ips[0].ToString();
             }
             finally { }
-            return FIP;
+            return sMachineIp;
         }
         /// <summary>
         /// Builds the session token sent with every service call. Server ID and login ID are
@@ -177,7 +177,7 @@ namespace VelvaTro
             string sData = string.Empty;     //Input data to be encrypted
             string sEncryptedData1 = string.Empty;  //Data received after Encripting Operation
             string sLoginDate = string.Empty;       //Date as Formatted String
-            string sToken = string.Empty;
+            string sErr = string.Empty;
             int iretVal = -1;
             try
             {
@@ -192,13 +192,13 @@ namespace VelvaTro
                 sLoginDate = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                 // First pass: the padded block is encrypted with the login timestamp passed in as
                 // the second argument.
-                iretVal = Cryptography.Encrypt_String(sData, sLoginDate, ref sEncryptedData1, ref sToken);
+                iretVal = Cryptography.Encrypt_String(sData, sLoginDate, ref sEncryptedData1, ref sErr);
                 // Second pass input is the timestamp followed by the first ciphertext, so the
                 // timestamp travels inside the token. The output buffer is cleared first so an
                 // empty result can be detected below.
                 sData = sLoginDate + sEncryptedData1;
                 sEncryptedData1 = string.Empty;
-                iretVal = Cryptography.Encrypt_String(sData, ref sEncryptedData1, ref sToken);
+                iretVal = Cryptography.Encrypt_String(sData, ref sEncryptedData1, ref sErr);
                 // An empty result is the only failure this method checks. The Encrypt_String
                 // return codes are stored but never tested.
                 if (sEncryptedData1.Length == 0)
@@ -223,12 +223,12 @@ namespace VelvaTro
             System.Data.DataSet dsInput = null;
             System.Data.DataRow drRow = null;
             System.Collections.Generic.List<string> collSbQuery = null;
-            string[] strMailScema = new string[1];
-            string sQuery = string.Empty;
-            string sObjectDetials = string.Empty;
-            string sWFTITle = string.Empty;
+            string[] saMailErr = new string[1];
+            string sNumberLabel = string.Empty;
+            string sDescLabel = string.Empty;
+            string sStageName = string.Empty;
             string sWFStageName = string.Empty;
-            string sDocumentTPye = string.Empty;
+            string sTypeLabel = string.Empty;
             string sProjectID = string.Empty;
             string sProjectDesc = string.Empty;
             string sMessageObj = string.Empty;
@@ -236,9 +236,9 @@ namespace VelvaTro
             int iCC = 0;
             int iRetVal = -1;
             int iObjtype = -1;
-            int iStageid = -1;
+            int iTeamId = -1;
             int iSentToStageId = -1;
-            int iVmail = 0;
+            int iMailOperation = (int)Enumerators.MailOperationType.SendInternalMail;
             bool bRet = false;
             try
             {
@@ -264,7 +264,7 @@ namespace VelvaTro
 
                 // The mail schema supplies the INPUT_MAIN, recipient and attachment tables filled
                 // below. Without success there is nothing to fill, so the method returns false.
-                iRetVal = oNucleusMail.GetSchema(ref sToken, ref iVmail, ref dsInput, ref strMailScema);
+                iRetVal = oNucleusMail.GetSchema(ref sToken, ref iMailOperation, ref dsInput, ref saMailErr);
 
                 if (iRetVal != 1)
                     return bRet;
@@ -281,7 +281,7 @@ namespace VelvaTro
                     // Placeholder text goes to the server-side interpreter. A return of 1 or 0
                     // keeps the interpreted text. Any other code blanks subject and body, which
                     // forces the default body below.
-                    iErrVal = oUtility.MessageInterpreter(ref sToken, ref strBuffer, iObjtype, iObjectId, ref strMailScema, 0, 0, 0);
+                    iErrVal = oUtility.MessageInterpreter(ref sToken, ref strBuffer, iObjtype, iObjectId, ref saMailErr, 0, 0, 0);
                     if (iErrVal != 1 && iErrVal != 0)
                     {
                         sSubject = "";
@@ -311,9 +311,9 @@ namespace VelvaTro
                     switch (eObjectType)
                     {
                         case Enumerators.Objects.Document:
-                            sDocumentTPye = "TYPE                  : Document ";
-                            sQuery = "DOCUMENT NUMBER       : ";
-                            sObjectDetials = "DOCUMENT DESCRIPTION  : ";
+                            sTypeLabel = "TYPE                  : Document ";
+                            sNumberLabel = "DOCUMENT NUMBER       : ";
+                            sDescLabel = "DOCUMENT DESCRIPTION  : ";
                             sProjectID = "PROJECT ID            : ";
                             sProjectDesc = "PROJECT DESCRIPTION   : ";
                             sWFStageName = "COMPLETED STAGE       : ";
@@ -322,9 +322,9 @@ namespace VelvaTro
                                 sSubject = "A Document is now in your workspace. It needs your attention.";
                             break;
                         case Enumerators.Objects.ChangeNote:
-                            sDocumentTPye = "TYPE                  : DCN ";
-                            sQuery = "DCN NUMBER            : ";
-                            sObjectDetials = "DCN DESCRIPTION       : ";
+                            sTypeLabel = "TYPE                  : DCN ";
+                            sNumberLabel = "DCN NUMBER            : ";
+                            sDescLabel = "DCN DESCRIPTION       : ";
                             sProjectID = "PROJECT ID            : ";
                             sProjectDesc = "PROJECT DESCRIPTION   : ";
                             sWFStageName = "COMPLETED STAGE       : ";
@@ -337,9 +337,9 @@ namespace VelvaTro
                                 sSubject = "A CN is now in your workspace. It needs your attention.";
                             break;
                         case Enumerators.Objects.ChangeRequest:
-                            sDocumentTPye = "TYPE                  : DCR ";
-                            sQuery = "DCR NUMBER            : ";
-                            sObjectDetials = "DCR DESCRIPTION       : ";
+                            sTypeLabel = "TYPE                  : DCR ";
+                            sNumberLabel = "DCR NUMBER            : ";
+                            sDescLabel = "DCR DESCRIPTION       : ";
                             sProjectID = "PROJECT ID            : ";
                             sProjectDesc = "PROJECT DESCRIPTION   : ";
                             sWFStageName = "COMPLETED STAGE       : ";
@@ -352,11 +352,11 @@ namespace VelvaTro
                                 sSubject = "A CR is now in your workspace. It needs your attention.";
                             break;
                         case Enumerators.Objects.Task:
-                            sDocumentTPye = "TYPE                  : TASK ";
+                            sTypeLabel = "TYPE                  : TASK ";
                             sProjectID = "PROJECT ID            : ";
                             sProjectDesc = "PROJECT DESCRIPTION   : ";
                             sWFStageName = "COMPLETED STAGE       : ";
-                            sQuery = "TASK GENEALOGY        : ";
+                            sNumberLabel = "TASK GENEALOGY        : ";
                             collSbQuery.Add("*,SELECT OM.ORDER_NO AS ORDERNUMBER, OM.ORDER_DESCRIPTION  AS ORDERNAME, WD.TASK_NAME AS OBJECT_DESC, GENEALOGY_STRING AS OBJECT_NUMBER " +
                                 " FROM WBS_DETAILS WD INNER JOIN " +
                                 " WBS_HEADER WH ON WD.WBS_ID = WH.WBS_ID INNER JOIN " +
@@ -367,9 +367,9 @@ namespace VelvaTro
                                 sSubject = "A Task is now in your workspace. It needs your attention.";
                             break;
                         case Enumerators.Objects.ProductStructure:
-                            sDocumentTPye = "TYPE                  : BOM ";
-                            sQuery = "PART NUMBER        : ";
-                            sObjectDetials = "PART DESCRIPTION      : ";
+                            sTypeLabel = "TYPE                  : BOM ";
+                            sNumberLabel = "PART NUMBER        : ";
+                            sDescLabel = "PART DESCRIPTION      : ";
                             sWFStageName = "COMPLETED STAGE       : ";
                             collSbQuery.Add("*,SELECT NULL AS ORDERNUMBER,NULL AS ORDERNAME, PM.PART_NO AS OBJECT_NUMBER,PM.PART_DESC AS OBJECT_DESC FROM BOM_HDR BH INNER JOIN PART_MASTER PM ON " +
                                     " BH.PARENT_PART_ID = PM.PART_ID WHERE BOM_ID= " + iObjectId.ToString());
@@ -377,9 +377,9 @@ namespace VelvaTro
                                 sSubject = "A BOM is now in your workspace. It needs your attention.";
                             break;
                         case Enumerators.Objects.Part:
-                            sDocumentTPye = "TYPE                  : PART ";
-                            sQuery = "PART NUMBER        : ";
-                            sObjectDetials = "PART DESCRIPTION      : ";
+                            sTypeLabel = "TYPE                  : PART ";
+                            sNumberLabel = "PART NUMBER        : ";
+                            sDescLabel = "PART DESCRIPTION      : ";
                             sWFStageName = "COMPLETED STAGE       : "; collSbQuery.Add("*,SELECT NULL AS ORDERNUMBER,NULL AS ORDERNAME, PART_NO AS OBJECT_NUMBER,PART_DESC AS OBJECT_DESC " +
                                     " FROM PART_MASTER WHERE PART_ID= " + iObjectId.ToString());
                             if (sSubject.Length == 0)
@@ -394,7 +394,7 @@ namespace VelvaTro
                     // Needs all three result tables and a team row. Otherwise it reports "Failed
                     // to get object details." and sends nothing.
                     if (iRetVal == 1 && dsOutput != null && dsOutput.Tables.Count > 2 && dsOutput.Tables[0].Rows.Count > 0)
-                        int.TryParse(dsOutput.Tables[0].Rows[0]["WF_TEAM_ID"].ToString(), out iStageid);
+                        int.TryParse(dsOutput.Tables[0].Rows[0]["WF_TEAM_ID"].ToString(), out iTeamId);
                     else
                     {
                         sError.Add("Failed to get object details.");
@@ -404,9 +404,9 @@ namespace VelvaTro
                         int.TryParse(dsOutput.Tables[2].Rows[0]["SENT_TO_STAGE_ID"].ToString(), out iSentToStageId);
                     if (dsOutput.Tables[1].Rows.Count > 0)
                     {
-                        sMessageObj = sDocumentTPye;
+                        sMessageObj = sTypeLabel;
                         sMessageObj += "\r\n";
-                        sMessageObj += sQuery;
+                        sMessageObj += sNumberLabel;
                         if (dsOutput.Tables[1].Rows[0]["Object_Number"] != System.DBNull.Value)
                             sMessageObj += dsOutput.Tables[1].Rows[0]["Object_Number"];
                         sMessageObj += "\r\n";
@@ -414,7 +414,7 @@ namespace VelvaTro
                         // number line instead.
                         if (eObjectType != Enumerators.Objects.Task)
                         {
-                            sMessageObj += sObjectDetials;
+                            sMessageObj += sDescLabel;
                             if (dsOutput.Tables[1].Rows[0]["Object_Desc"] != System.DBNull.Value)
                                 sMessageObj += dsOutput.Tables[1].Rows[0]["Object_Desc"];
                             sMessageObj += "\r\n";
@@ -429,19 +429,19 @@ namespace VelvaTro
                         sMessageObj += "\r\n";
                         // A team ID above 1 means the stage name is looked up. Anything else,
                         // including 0 when no workflow run exists, is labelled "Manual Workflow".
-                        if (iStageid > 1)
+                        if (iTeamId > 1)
                         {
                             collSbQuery = new System.Collections.Generic.List<string>();
                             collSbQuery.Add("*,SELECT STAGE_NAME FROM WF_TEAM_STAGE_DET " +
-                                     " WHERE  WF_TEAM_ID = " + iStageid.ToString() + " AND STAGE_ID = " + iSentToStageId.ToString());
+                                     " WHERE  WF_TEAM_ID = " + iTeamId.ToString() + " AND STAGE_ID = " + iSentToStageId.ToString());
                             iRetVal = schSchedulerTools.GetData(collSbQuery.ToArray(), ref dsOutput, ref sErr);
                             if (iRetVal == 1 && dsOutput.Tables.Count > 0 && dsOutput.Tables[0].Rows.Count > 0)
-                                sWFTITle = dsOutput.Tables[0].Rows[0]["STAGE_NAME"].ToString();
+                                sStageName = dsOutput.Tables[0].Rows[0]["STAGE_NAME"].ToString();
                         }
                         else
-                            sWFTITle = "Manual Workflow";
-                        if (sWFTITle.Trim().Length > 0)
-                            sMessageObj += sWFStageName + sWFTITle + "\r\n";
+                            sStageName = "Manual Workflow";
+                        if (sStageName.Trim().Length > 0)
+                            sMessageObj += sWFStageName + sStageName + "\r\n";
                     }
                 }
                 if (eMailList == Enumerators.ExternalMailList.Workflow_AlertGuided ||
@@ -539,7 +539,7 @@ namespace VelvaTro
                 }
                 dsInput.AcceptChanges();
 
-                iVmail = 0;
+                iMailOperation = (int)Enumerators.MailOperationType.SendInternalMail;
                 string[] sInternalColumns = new string[] { "PROCESS_ID", "LOGIN_NAME", "MAIL_MODE" };
                 // Duplicate recipient rows are collapsed by a distinct copy. A login listed twice
                 // under the same process and mode gets one mail. The table is replaced under the
@@ -554,9 +554,9 @@ namespace VelvaTro
                 dsInput.Tables.Add(dtInputMail);
                 dsInput.AcceptChanges();
 
-                // iVmail is reset to 0 before the send call. GetSchema also received it by
+                // iMailOperation is reset to SendInternalMail before the send call. GetSchema also received it by
                 // reference.
-                iRetVal = oNucleusMail.MailOperations(ref sToken, ref iVmail, ref dsInput, ref strMailScema);
+                iRetVal = oNucleusMail.MailOperations(ref sToken, ref iMailOperation, ref dsInput, ref saMailErr);
 
                 if (iRetVal != 1)
                 {
@@ -677,7 +677,7 @@ namespace VelvaTro
             System.Data.DataRow drCC = null;
             System.Collections.Generic.List<string> collSbQuery;
             System.Collections.Generic.List<string> collSbQuery1;
-            string[] strMailScema = new string[1];
+            string[] saMailErr = new string[1];
             string sQuery = string.Empty;
             string sUserName = string.Empty;
             string sSubject = string.Empty;
@@ -692,10 +692,10 @@ namespace VelvaTro
             bool bStatus = false;
             System.Data.DataSet dsTmp = new System.Data.DataSet();
             string[] strbufRetVal = null;
-            int id = -1;
-            int iFwd = -1;
-            int iCcFlag = -1;
-            int iWflag = 0;
+            int iRunId = -1;
+            int iRoutingId = -1;
+            int iRoutingSubId = -1;
+            int iProcessId = 0;
             int[] iRowIdent = new int[1];
             try
             {
@@ -1062,9 +1062,9 @@ namespace VelvaTro
                         collSbQuery = null;
                         if (dsout != null && dsout.Tables.Count > 0 && dsout.Tables[0].Rows.Count > 0)
                         {
-                            // Workflow schema 16 provides the acknowledgement tables. A -1 return
+                            // The UpdateRoutingDetails schema provides the acknowledgement tables. A -1 return
                             // throws, which ends the job with false.
-                            iRetVal = oNucleusWorkflow.GetSchema(ref sToken, 16, ref dsInAckSeg, ref strbufRetVal);
+                            iRetVal = oNucleusWorkflow.GetSchema(ref sToken, (int)Enumerators.Workflow_Operations.UpdateRoutingDetails, ref dsInAckSeg, ref strbufRetVal);
                             if (iRetVal == -1)
                             {
                                 throw new Exception("Failed to get schema from server.");
@@ -1084,32 +1084,32 @@ namespace VelvaTro
                                 // The alert is marked acknowledged even when the mail failed. Each
                                 // row gets its own process ID (1, 2, 3, and so on) linking the run
                                 // to the routing update that sets ALERT_STATUS to 1.
-                                int.TryParse(dsout.Tables[0].Rows[i]["RUN_ID"].ToString(), out id);
-                                int.TryParse(dsout.Tables[0].Rows[i]["ROUTING_ID"].ToString(), out iFwd);
-                                int.TryParse(dsout.Tables[0].Rows[i]["ROUTING_SUB_ID"].ToString(), out iCcFlag);
-                                iWflag++;
+                                int.TryParse(dsout.Tables[0].Rows[i]["RUN_ID"].ToString(), out iRunId);
+                                int.TryParse(dsout.Tables[0].Rows[i]["ROUTING_ID"].ToString(), out iRoutingId);
+                                int.TryParse(dsout.Tables[0].Rows[i]["ROUTING_SUB_ID"].ToString(), out iRoutingSubId);
+                                iProcessId++;
                                 System.Data.DataRow rowData = dsInAckSeg.Tables["INPUT_MAIN"].NewRow();
-                                rowData["PROCESS_ID"] = iWflag;
-                                rowData["RUN_ID"] = id;
+                                rowData["PROCESS_ID"] = iProcessId;
+                                rowData["RUN_ID"] = iRunId;
                                 dsInAckSeg.Tables["INPUT_MAIN"].Rows.Add(rowData);
 
                                 rowData = dsInAckSeg.Tables["INPUT_ROUTING_DETAILS"].NewRow();
-                                rowData["PROCESS_ID"] = iWflag;
-                                rowData["ROUTING_ID"] = iFwd;
-                                rowData["ROUTING_SUB_ID"] = iCcFlag;
+                                rowData["PROCESS_ID"] = iProcessId;
+                                rowData["ROUTING_ID"] = iRoutingId;
+                                rowData["ROUTING_SUB_ID"] = iRoutingSubId;
                                 rowData["COLUMN_NAME"] = "ALERT_STATUS";
                                 rowData["VALUE"] = "1";
                                 dsInAckSeg.Tables["INPUT_ROUTING_DETAILS"].Rows.Add(rowData);
                             }
                             if (dsInAckSeg.Tables["INPUT_MAIN"].Rows.Count > 0)
                             {
-                                int flag = 16;
+                                int iWFOperation = (int)Enumerators.Workflow_Operations.UpdateRoutingDetails;
                                 // One batched WFProcess call acknowledges every alert gathered
                                 // above. A -1 result only copies the errors into a local array.
-                                iRetVal = oNucleusWorkflow.WFProcess(ref sToken, ref flag, ref dsInAckSeg, ref strbufRetVal);
+                                iRetVal = oNucleusWorkflow.WFProcess(ref sToken, ref iWFOperation, ref dsInAckSeg, ref strbufRetVal);
                                 if (iRetVal == -1)
                                 {
-                                    strMailScema = strbufRetVal;
+                                    saMailErr = strbufRetVal;
                                 }
                             }
                         }
@@ -1129,7 +1129,7 @@ namespace VelvaTro
                         collSbQuery = null;
                         if (dsout != null && dsout.Tables.Count > 0 && dsout.Tables[0].Rows.Count > 0)
                         {
-                            iRetVal = oNucleusWorkflow.GetSchema (ref sToken, 16, ref dsInAckSeg, ref strbufRetVal);
+                            iRetVal = oNucleusWorkflow.GetSchema (ref sToken, (int)Enumerators.Workflow_Operations.UpdateRoutingDetails, ref dsInAckSeg, ref strbufRetVal);
                             if (iRetVal == -1)
                             {
                                 throw new Exception("Failed to get schema from server.");
@@ -1147,30 +1147,30 @@ namespace VelvaTro
                                 bStatus = SendMail_Nucleus(0, (Enumerators.Objects)Enumerators.GetObjectTypeCode(dsout.Tables[0].Rows[i]["OBJECT_TYPE"].ToString()), Convert.ToInt32(dsout.Tables[0].Rows[i]["OBJECT_ID"].ToString() ?? "0"),
                                                     Enumerators.ExternalMailList.Workflow_AlertUnguided, dsCCMailRecipients, sUserName, sSubject, sMessage, null, 0, ref sError);
 
-                                int.TryParse(dsout.Tables[0].Rows[i]["RUN_ID"].ToString(), out id);
-                                int.TryParse(dsout.Tables[0].Rows[i]["ROUTING_ID"].ToString(), out iFwd);
-                                int.TryParse(dsout.Tables[0].Rows[i]["ROUTING_SUB_ID"].ToString(), out iCcFlag);
-                                iWflag++;
+                                int.TryParse(dsout.Tables[0].Rows[i]["RUN_ID"].ToString(), out iRunId);
+                                int.TryParse(dsout.Tables[0].Rows[i]["ROUTING_ID"].ToString(), out iRoutingId);
+                                int.TryParse(dsout.Tables[0].Rows[i]["ROUTING_SUB_ID"].ToString(), out iRoutingSubId);
+                                iProcessId++;
                                 System.Data.DataRow rowData = dsInAckSeg.Tables["INPUT_MAIN"].NewRow();
-                                rowData["PROCESS_ID"] = iWflag;
-                                rowData["RUN_ID"] = id;
+                                rowData["PROCESS_ID"] = iProcessId;
+                                rowData["RUN_ID"] = iRunId;
                                 dsInAckSeg.Tables["INPUT_MAIN"].Rows.Add(rowData);
 
                                 rowData = dsInAckSeg.Tables["INPUT_ROUTING_DETAILS"].NewRow();
-                                rowData["PROCESS_ID"] = iWflag;
-                                rowData["ROUTING_ID"] = iFwd;
-                                rowData["ROUTING_SUB_ID"] = iCcFlag;
+                                rowData["PROCESS_ID"] = iProcessId;
+                                rowData["ROUTING_ID"] = iRoutingId;
+                                rowData["ROUTING_SUB_ID"] = iRoutingSubId;
                                 rowData["COLUMN_NAME"] = "ALERT_STATUS";
                                 rowData["VALUE"] = "1";
                                 dsInAckSeg.Tables["INPUT_ROUTING_DETAILS"].Rows.Add(rowData);
                             }
                             if (dsInAckSeg.Tables["INPUT_MAIN"].Rows.Count > 0)
                             {
-                                int flag = 16;
-                                iRetVal = oNucleusWorkflow.WFProcess(ref sToken, ref flag, ref dsInAckSeg, ref strbufRetVal);
+                                int iWFOperation = (int)Enumerators.Workflow_Operations.UpdateRoutingDetails;
+                                iRetVal = oNucleusWorkflow.WFProcess(ref sToken, ref iWFOperation, ref dsInAckSeg, ref strbufRetVal);
                                 if (iRetVal == -1)
                                 {
-                                    strMailScema = strbufRetVal;
+                                    saMailErr = strbufRetVal;
                                 }
                             }
                         }
@@ -1950,9 +1950,7 @@ namespace VelvaTro
                         else if (dsConfig.Tables["CONFIG_DATA"].Rows.Count == 0) { rsErr = "Configuration file is empty"; }
                         else
                         {
-                            System.Data.DataRowCollection _tmpCol = dsConfig.Tables["CONFIG_DATA"].Rows;
-                            object[] _tmpKey = keys;
-                            drValue = _tmpCol.Find(_tmpKey);
+                            drValue = dsConfig.Tables["CONFIG_DATA"].Rows.Find(keys);
                             if (drValue == null) { rsErr = "The Key " + vsKey + " Does not exist"; result = -1; }
                             else
                             {
@@ -1981,8 +1979,7 @@ namespace VelvaTro
         {
             int iRetVal = -1;
             string[] strbufRetVal = new string[1];
-            Enumerators.MailOperationType eProcessId = Enumerators.MailOperationType.SendExternalMail;
-            int iProcessId = (int)eProcessId;
+            int iProcessId = (int)Enumerators.MailOperationType.SendExternalMail;
             System.Data.DataSet dsInput = new System.Data.DataSet();
             oNucleusMail.GetSchema(ref sToken, ref iProcessId, ref dsInput, ref strbufRetVal);
             if (dsInput != null && dsInput.Tables.Count > 0)
@@ -2010,7 +2007,7 @@ namespace VelvaTro
             System.Collections.Generic.List<string> collstmntLine = new System.Collections.Generic.List<string>();
             System.Collections.Generic.List<string> lsIDList;
             string sManual = string.Empty;
-            string sequence = string.Empty;
+            string sTemplateSubject = string.Empty;
             string sDocumentType = string.Empty;
             string objectDesc = string.Empty;
             string projectID = string.Empty;
@@ -2023,7 +2020,7 @@ namespace VelvaTro
             string sStageComp = string.Empty;
             string sReceived = string.Empty;
             string sBudgetedTime = string.Empty;
-            string sQuery = string.Empty;
+            string sNumberLabel = string.Empty;
             int iRetVal = -1;
             int iDocType = 0;
             try
@@ -2040,7 +2037,7 @@ namespace VelvaTro
                     sReceived = "RECEIVED ON           : " + dsOutput.Tables[0].Rows[0]["SENT_DATE"].ToString();
                     sBudgetedTime = "BUDGETED TIME FOR THIS STAGE IN HOURS: " + dsOutput.Tables[0].Rows[0]["TIME_ALLOT"].ToString();
                     sManual = dsOutput.Tables[0].Rows[0]["MESSAGE"].ToString();
-                    sequence = dsOutput.Tables[0].Rows[0]["SUBJECT"].ToString();
+                    sTemplateSubject = dsOutput.Tables[0].Rows[0]["SUBJECT"].ToString();
                 }
                 if (sManual == null || sManual.Length == 0)
                 {
@@ -2051,7 +2048,7 @@ namespace VelvaTro
                     {
                         case Enumerators.Objects.Document:
                             sDocumentType = "TYPE                  : DOCUMENT ";
-                            sQuery = "DOCUMENT NUMBER       : ";
+                            sNumberLabel = "DOCUMENT NUMBER       : ";
                             objectDesc = "DOCUMENT DESCRIPTION  : ";
                             projectID = "PROJECT ID            : ";
                             projectDesc = "PROJECT DESCRIPTION   : ";
@@ -2063,7 +2060,7 @@ namespace VelvaTro
                             break;
                         case Enumerators.Objects.ChangeNote:
                             sDocumentType = "TYPE                  : CHANGE NOTE ";
-                            sQuery = "DCN NUMBER            : ";
+                            sNumberLabel = "DCN NUMBER            : ";
                             objectDesc = "DCN DESCRIPTION       : ";
                             projectID = "PROJECT ID            : ";
                             projectDesc = "PROJECT DESCRIPTION   : ";
@@ -2075,7 +2072,7 @@ namespace VelvaTro
                             break;
                         case Enumerators.Objects.ChangeRequest:
                             sDocumentType = "TYPE                  : CHANGE REQUEST ";
-                            sQuery = "DCR NUMBER            : ";
+                            sNumberLabel = "DCR NUMBER            : ";
                             objectDesc = "DCR DESCRIPTION       : ";
                             projectID = "PROJECT ID            : ";
                             projectDesc = "PROJECT DESCRIPTION   : ";
@@ -2088,7 +2085,7 @@ namespace VelvaTro
                         case Enumerators.Objects.Task:
                             sDocumentType = "TYPE                  : TASK ";
                             objectDesc = "TASK GENEALOGY        : ";
-                            sQuery = "TASK NAME             : ";
+                            sNumberLabel = "TASK NAME             : ";
                             projectID = "PROJECT ID            : ";
                             projectDesc = "PROJECT DESCRIPTION   : ";
                             sStageComp = "COMPLETED STAGE       : ";
@@ -2108,7 +2105,7 @@ namespace VelvaTro
                             break;
                         case Enumerators.Objects.ProductStructure:
                             sDocumentType = "TYPE                  : BOM ";
-                            sQuery = "PART NUMBER        : ";
+                            sNumberLabel = "PART NUMBER        : ";
                             objectDesc = "PART DESCRIPTION      : ";
                             sStageComp = "COMPLETED STAGE       : ";
                             collstmntLine.Add("*, SELECT NULL AS ORDERNUMBER,NULL AS ORDERNAME, PM.PART_NO AS OBJECT_NUMBER,PM.PART_DESC AS OBJECT_DESC FROM BOM_HDR BH INNER JOIN PART_MASTER PM ON " +
@@ -2117,7 +2114,7 @@ namespace VelvaTro
                             break;
                         case Enumerators.Objects.Part:
                             sDocumentType = "TYPE                  : PART ";
-                            sQuery = "PART NUMBER           : ";
+                            sNumberLabel = "PART NUMBER           : ";
                             objectDesc = "PART DESCRIPTION      : ";
                             sStageComp = "COMPLETED STAGE       : ";
                             collstmntLine.Add("*, SELECT NULL AS ORDERNUMBER,NULL AS ORDERNAME, PART_NO AS OBJECT_NUMBER,PART_DESC AS OBJECT_DESC " +
@@ -2144,7 +2141,7 @@ namespace VelvaTro
                             return;
                         }
 
-                        sManual += sQuery;
+                        sManual += sNumberLabel;
                         if (dsOutput.Tables[0].Rows[0]["Object_Number"] != System.DBNull.Value)
                             sManual += dsOutput.Tables[0].Rows[0]["Object_Number"];
                         sManual += "\r\n";
@@ -2188,7 +2185,7 @@ namespace VelvaTro
                 rsMailContent = sManual;
                 // Without a template subject, the subject reads like "Task 'Pump A' is
                 // escalated.", using the object number column.
-                rsSubject = sequence.Length > 0 ? sequence : eObjectType.ToString() + " '" + dsOutput.Tables[0].Rows[0]["Object_Number"].ToString() + "' is escalated.";
+                rsSubject = sTemplateSubject.Length > 0 ? sTemplateSubject : eObjectType.ToString() + " '" + dsOutput.Tables[0].Rows[0]["Object_Number"].ToString() + "' is escalated.";
             }
             catch (Exception ex)
             {
@@ -2665,7 +2662,7 @@ namespace VelvaTro
             }
             catch (Exception ex)
             {
-                rsErr = ex.Message.ToString();
+                rsErr = ex.Message;
             }
             return (int)eRetVal;
         }
@@ -2715,7 +2712,7 @@ namespace VelvaTro
             string sErrorMessage = string.Empty;
             System.Data.DataSet oDataSetData = new System.Data.DataSet();
             System.Data.DataSet oDataSetInput = new System.Data.DataSet();
-            SchedulerTools sScheduleTools = new SchedulerTools();
+            SchedulerTools oSchedulerTools = new SchedulerTools();
             int iNativeServer = -1;
             try
             {
@@ -2732,7 +2729,7 @@ namespace VelvaTro
                 iNativeServer = GetNativeServerID();
                 sSQL[0] = "*, SELECT DISTINCT FI.FILE_ID,FI.FILE_ID AS PROCESS_ID , FR.SERVER_ID\r\n                                FROM FILE_REPLICA FR INNER JOIN\r\n                                FILE_INDEX FI ON FR.FILE_ID = FI.FILE_ID \r\n                                INNER JOIN\r\n                                SERVER_MST SERVER_MST_ORIGINAL ON FI.SERVER_ID = SERVER_MST_ORIGINAL.SERVER_ID\r\n                                INNER JOIN\r\n                                SERVER_MST SERVER_MST_TARGET ON FR.SERVER_ID = SERVER_MST_TARGET.SERVER_ID\r\n                                WHERE FR.VAULT_PATH IS NULL AND (FR.STATUS=1 OR FR.STATUS=0) AND\r\n                                SERVER_MST_ORIGINAL.DISABLED = 0 AND SERVER_MST_TARGET.DISABLED = 0 AND\r\n                                SERVER_MST_TARGET.ALLOW_REPLICATION = 1 AND SERVER_MST_ORIGINAL.ALLOW_REPLICATION = 1\r\n                                AND (SERVER_MST_TARGET.SERVER_ID = " + iNativeServer.ToString() + " OR (SERVER_MST_TARGET.PARENT_SERVER_ID = " + iNativeServer.ToString() + " AND SERVER_MST_TARGET.SERVER_TYPE = 2))";
 
-                if (sScheduleTools.GetData(sSQL, ref oDataSetData, ref sErrorMessage) < 1)
+                if (oSchedulerTools.GetData(sSQL, ref oDataSetData, ref sErrorMessage) < 1)
                 {
                     sError = sErrorMessage;
                     iRetVal = -1;
@@ -2764,7 +2761,7 @@ namespace VelvaTro
                 oDataSetData = null;
                 oDataSetInput = null;
                 sErrors = null;
-                sScheduleTools = null;
+                oSchedulerTools = null;
             }
             return iRetVal;
         }
@@ -2995,7 +2992,7 @@ namespace VelvaTro
         /// </summary>
         public int WorkflowAutoSend(ref string[] rsError)
         {
-            SchedulerTools oScedule = new SchedulerTools();
+            SchedulerTools oSchedulerTools = new SchedulerTools();
             System.Data.DataSet dsInput = null;
             System.Data.DataRow drRow = null;
             string[] sSQLString = new string[1];
@@ -3012,7 +3009,7 @@ namespace VelvaTro
                 sSQLString[0] = "*, SELECT DISTINCT WRRH.RUN_ID, WRRH.ROUTING_ID ,  WRRH.SENT_BY\r\n                FROM WF_RUN_ROUTING_HISTORY WRRH \r\n                INNER JOIN WF_RUN WR ON WR.RUN_ID = WRRH.RUN_ID\r\n                INNER JOIN WF_TEAM_STAGE_DET WTSD ON WTSD.WF_TEAM_ID = WR.WF_TEAM_ID AND WTSD.STAGE_ID = WRRH.SENT_TO_STAGE_ID\r\n                WHERE WRRH.STATUS = 0 AND WRRH.ROUTE_SUB_TYPE = 2 \r\n                AND WTSD.IS_COND <> 1 AND WTSD.STAGE_TYPE <> 2 AND WTSD.STAGE_TYPE <> 4\r\n                AND ISNULL(AUTO_ROUTE,0) = 1  AND WRRH.PLAN_DATE IS NOT NULL AND WRRH.AUTO_CLOSE_ATTEMPT = 0\r\n                AND ISNULL(WRRH.PLAN_DATE, GETDATE()) < CONVERT(DATE, GETDATE())";
 
                 dsOutput = new System.Data.DataSet();
-                oScedule.GetData(sSQLString, ref dsOutput, ref sErrorMessage);
+                oSchedulerTools.GetData(sSQLString, ref dsOutput, ref sErrorMessage);
 
                 if (dsOutput != null && dsOutput.Tables.Count > 0 && dsOutput.Tables[0].Rows.Count > 0)
                 {
@@ -3024,7 +3021,7 @@ namespace VelvaTro
                         // filtered copy on every access.
                         dsOutput.Tables[0].DefaultView.RowFilter = "SENT_BY = '" + sender.ToString() + "'";
                         dsInput = new System.Data.DataSet();
-                        iRetVal = oNucleusWorkflow.GetSchema(ref sToken, 20, ref dsInput, ref sBufferRet);
+                        iRetVal = oNucleusWorkflow.GetSchema(ref sToken, (int)Enumerators.Workflow_Operations.AutoSend, ref dsInput, ref sBufferRet);
                         if (iRetVal != 1 && sBufferRet != null && sBufferRet.Length > 0)
                         {
                             rsError[count] = sBufferRet[sBufferRet.Length - 1];
@@ -3039,7 +3036,7 @@ namespace VelvaTro
                             dsInput.Tables["INPUT_MAIN"].Rows.Add(drRow);
                         }
                         dsInput.AcceptChanges();
-                        iProcId = 20;
+                        iProcId = (int)Enumerators.Workflow_Operations.AutoSend;
                         sBufferRet = new string[1];
                         iRetVal = oNucleusWorkflow.WFProcess(ref sToken, ref iProcId, ref dsInput, ref sBufferRet);
                         if (iRetVal != 1 && sBufferRet != null && sBufferRet.Length > 0)
@@ -3056,7 +3053,7 @@ namespace VelvaTro
                         sUpdateQueries[i] = "UPDATE WF_RUN_ROUTING_HISTORY SET AUTO_CLOSE_ATTEMPT = AUTO_CLOSE_ATTEMPT +1  WHERE RUN_ID=" + dsOutput.Tables[0].Rows[i]["RUN_ID"].ToString() +
                                     " AND ROUTING_ID=" + dsOutput.Tables[0].Rows[i]["ROUTING_ID"].ToString();
                     }
-                    oScedule.ExecuteSQL(sUpdateQueries, ref iRowsAffected, ref sErrorMessage);
+                    oSchedulerTools.ExecuteSQL(sUpdateQueries, ref iRowsAffected, ref sErrorMessage);
                 }
             }
             catch (Exception ex)
@@ -3066,7 +3063,7 @@ namespace VelvaTro
             finally
             {
                 dsOutput = null;
-                oScedule = null;
+                oSchedulerTools = null;
                 sErrorMessage = null;
             }
             return iRetVal;
