@@ -261,7 +261,7 @@ namespace VelvaTro
             string sErr = "";
             string[] argsArr = new string[1];
 
-            string sTempselCols = "";
+            string sLog = "";
             SchedulerTools oSchTools = null;
             DataSet oCtx = new DataSet();
             string sResult = string.Empty;
@@ -272,7 +272,7 @@ namespace VelvaTro
             NucleusEnumerators.ReturnCode_Nucleus oNclsReturnCodes = NucleusEnumerators.ReturnCode_Nucleus.Failure;
             List<string> lRetVarA = new List<string>();
             string sVarA = string.Empty;
-            int chk_scheduler = 0;
+            int iFieldMatched = 0;
   
             try
             {
@@ -298,18 +298,18 @@ namespace VelvaTro
                                 // This is an exact, case-sensitive name match. A config column
                                 // with no property row of this category gets zeroed below, so only
                                 // this category's jobs can stay on.
-                                if (oDsCs.Tables[0].Columns[i].ColumnName.ToString() == oDsSchd.Tables[0].Rows[j]["FIELD_NAME"].ToString())
+                                if (oDsCs.Tables[0].Columns[i].ColumnName == oDsSchd.Tables[0].Rows[j]["FIELD_NAME"].ToString())
                                 {
                                     // This is a flag rather than a break, so the scan of the
                                     // property rows always runs to the end.
-                                    chk_scheduler = 1;
+                                    iFieldMatched = 1;
                                 }
                             }
-                            if (chk_scheduler == 0)
+                            if (iFieldMatched == 0)
                             {
                                 foreach (DataRow dr in oDsTemp.Tables[0].Rows)
                                 {
-                                    dr[oDsCs.Tables[0].Columns[i].ColumnName.ToString()] = 0;
+                                    dr[oDsCs.Tables[0].Columns[i].ColumnName] = 0;
                                 }
                                 // AcceptChanges marks the zeroed rows as unchanged, so the
                                 // business layer sees the 0 values as the rows' current state.
@@ -317,35 +317,35 @@ namespace VelvaTro
                             }
                             // Reset the flag here, or one match would keep every later column from
                             // being zeroed.
-                            chk_scheduler = 0;
+                            iFieldMatched = 0;
                         }
                         #endregion                        
                         
-                        WEntSchedulerBL.CTools  ogettools = new WEntSchedulerBL.CTools();
+                        WEntSchedulerBL.CTools  oBLTools = new WEntSchedulerBL.CTools();
                         // The business layer gets only the filtered copy and decides which jobs to
                         // run from the flags left set.
-                        iRetVal = ogettools.CallProcessFunctions(ref oDsTemp, ref sErr);
+                        iRetVal = oBLTools.CallProcessFunctions(ref oDsTemp, ref sErr);
                     }
                 }
                 else
-                { sTempselCols = sTempselCols + "Fetching Data from SCHEDULER_PROPERTY table is failed. \n";
-                    sTempselCols = sTempselCols + "\n";
+                { sLog = sLog + "Fetching Data from SCHEDULER_PROPERTY table is failed. \n";
+                    sLog = sLog + "\n";
                     // This entry is written now, and the finally block writes it again with the
                     // completion time appended.
-                    evgSchedulerLog.WriteEntry(sTempselCols);
+                    evgSchedulerLog.WriteEntry(sLog);
                 }
 
                 
             }
             catch (Exception exg)
             {
-                sTempselCols = sTempselCols + "Error : " + exg.Message + "\n";
+                sLog = sLog + "Error : " + exg.Message + "\n";
             }
             finally
             {
-                sTempselCols = sTempselCols + "Scheduler program completed at : " + System.DateTime.Now.ToString() + "\n";
-                sTempselCols = sTempselCols + "\n";
-                evgSchedulerLog.WriteEntry(sTempselCols);
+                sLog = sLog + "Scheduler program completed at : " + System.DateTime.Now.ToString() + "\n";
+                sLog = sLog + "\n";
+                evgSchedulerLog.WriteEntry(sLog);
             };
 
         }
@@ -357,7 +357,7 @@ namespace VelvaTro
         /// </summary>
         private void GetExtOperations(ref string sOpertaions)
         {
-            string sTempVar = string.Empty;
+            string sLog = string.Empty;
             string sTotalOperations = string.Empty;
             string sErr = string.Empty;
             SchedulerTools oSchTools = null;
@@ -436,8 +436,8 @@ namespace VelvaTro
                         {
                             for(int i=0; i < oDsMailOp.Tables[0].Rows.Count; i++)
                             {
-                                if (sTotalOperations.Length == 0) sTotalOperations = Convert.ToString(oDsMailOp.Tables[0].Rows[i]["OPERATION_ID"].ToString());
-                                else sTotalOperations = sTotalOperations + "," + Convert.ToString(oDsMailOp.Tables[0].Rows[i]["OPERATION_ID"].ToString());
+                                if (sTotalOperations.Length == 0) sTotalOperations = oDsMailOp.Tables[0].Rows[i]["OPERATION_ID"].ToString();
+                                else sTotalOperations = sTotalOperations + "," + oDsMailOp.Tables[0].Rows[i]["OPERATION_ID"].ToString();
                             }
                         }
                     }                    
@@ -445,20 +445,20 @@ namespace VelvaTro
 
                 // sOpertaions is replaced only when at least one id was collected. Otherwise the
                 // caller's value is left as it was.
-                if (sTotalOperations.Length > 0) sOpertaions = sTotalOperations.ToString();
+                if (sTotalOperations.Length > 0) sOpertaions = sTotalOperations;
 
             }
             catch (Exception exg)
-            { sTempVar = sTempVar + "Error : " + exg.Message + "\n";
+            { sLog = sLog + "Error : " + exg.Message + "\n";
             }
             finally
             {
                 oSchTools = null;
                 argsArr = null;
                 oDsMailOp = null;
-                sTempVar = sTempVar + "Scheduler program completed at : " + System.DateTime.Now.ToString() + "\n";
-                sTempVar = sTempVar + "\n";                
-                evgSchedulerLog.WriteEntry(sTempVar);
+                sLog = sLog + "Scheduler program completed at : " + System.DateTime.Now.ToString() + "\n";
+                sLog = sLog + "\n";                
+                evgSchedulerLog.WriteEntry(sLog);
             };
         }
         #endregion
@@ -468,7 +468,7 @@ namespace VelvaTro
         private void InitService()
         {
             int iRes = -1;
-            decimal iIntervalInHours = 0;
+            decimal dIntervalInHours = 0;
             string sErr = "";
             try
             {
@@ -484,27 +484,26 @@ namespace VelvaTro
                 evgSchedulerLog.Log = "SolteRa";
 
                 timer = new System.Timers.Timer();
-                iRes = Get_SchedulerInterval_new(ref iIntervalInHours, ref sErr);
+                iRes = Get_SchedulerInterval_new(ref dIntervalInHours, ref sErr);
                 // If the interval can't be read, the service falls back to one hour, the same as
                 // when the interval is zero or missing.
-                if (iRes == -1) iIntervalInHours = 0;
+                if (iRes == -1) dIntervalInHours = 0;
 
 
-                if (iIntervalInHours > 0)
+                if (dIntervalInHours > 0)
                 {
-                    int iHourvalue = (int)iIntervalInHours;
-                    decimal sspart = iIntervalInHours - iHourvalue;
+                    int iHourvalue = (int)dIntervalInHours;
+                    decimal dFraction = dIntervalInHours - iHourvalue;
                     // The fractional part is read as minutes, not as a fraction of an hour. 1.30
                     // gives 1 h 30 min = 5,400,000 ms, while 0.5 gives 50 minutes. Digits past the
                     // second decimal place are dropped, so 1.305 still gives 30 minutes.
-                    int iMin = (int)(sspart * 100);
+                    int iMin = (int)(dFraction * 100);
 
                     // The interval is computed in int milliseconds, so the whole hours must stay
                     // at or below 596. 596 × 3,600,000 = 2,145,600,000 still fits in int.
                     int iVal1 = iHourvalue * iOneHourValue;
                     int iVal2 = iMin * (60 * 1000);
-                    int iVal = iVal1 + iVal2;
-                    timer.Interval = iVal;
+                    timer.Interval = iVal1 + iVal2;
                 }
                 else
                 { timer.Interval = iOneHourValue;
@@ -573,7 +572,7 @@ namespace VelvaTro
         }
 
 
-        private int Get_SchedulerInterval_new(ref decimal iIntervalInHours, ref string rsErr)
+        private int Get_SchedulerInterval_new(ref decimal dIntervalInHours, ref string rsErr)
         {
             int iRetVal = -1;
             string[] argsArr = new string[1];
@@ -582,7 +581,7 @@ namespace VelvaTro
 
             try
             {
-                iIntervalInHours = 0;
+                dIntervalInHours = 0;
                 // The interval is read per category, and only the first row is used if the name
                 // matches more than one.
                 argsArr[0] = "*,  select SCHEDULER_INTERVAL from SCHEDULER_TYPE_MASTER where CATEGORY_NAME='Document/File operations' ";
@@ -594,7 +593,7 @@ namespace VelvaTro
                 {
                     // Convert.ToDecimal parses with the current culture, so the decimal separator
                     // must match the service account's locale.
-                    iIntervalInHours = Convert.ToDecimal(dsTemp.Tables[0].Rows[0]["SCHEDULER_INTERVAL"].ToString());
+                    dIntervalInHours = Convert.ToDecimal(dsTemp.Tables[0].Rows[0]["SCHEDULER_INTERVAL"].ToString());
                 }
 
                 return 1;
