@@ -81,7 +81,7 @@ namespace Pop3
         public void FetchPop3MailNucleus(ref DataSet oDsPop3Mails, int iGenokey, int iObjectType, int iProjectID,
             int iDeleteMails, ref string sLog, ref string sErr)
         {
-            int iMailCount = -1;
+            int iRetVal = -1;
             string sUID = string.Empty;
             string[] sSQL = new string[1];
             int iTransID = -1;
@@ -92,7 +92,6 @@ namespace Pop3
             DataSet oDsFormatData = new DataSet();
             DataRow oDataRow = null;
 
-            DataTable oDataTable = null;
             int iObjectID = -1;
             int[] aiRowsAffected = new int[1];
 
@@ -117,7 +116,7 @@ namespace Pop3
                     sSQL[0] = "*, SELECT UNIQUE_MAIL_ID FROM FETCH_MAIL_DETAILS WHERE OBJECT_TYPE = "
                         + iObjectType.ToString() + " AND OBJECT_ID =" + iObjectID.ToString();
                     if (oSchedulerTools.GetData(sSQL, ref oDsPrevMail, ref sErr) != (int)Returncodes.SUCCESS)
-                        throw (new ApplicationException("Failed to get previous mail details." + sErr.ToString()));
+                        throw (new ApplicationException("Failed to get previous mail details." + sErr));
 
                     if ((oDsPrevMail != null) && (oDsPrevMail.Tables[0].Rows.Count > 0))
                     {
@@ -253,20 +252,10 @@ namespace Pop3
 
                     oDsFormatData.AcceptChanges();
 
-                    oDsPop3Mails = null;
                     oDsPop3Mails = new DataSet();
-                    oDataTable = null;
-                    oDataTable = new DataTable();
-                    oDataTable = oDsFormatData.Tables["MAILDETAILS"].Copy();
-                    oDsPop3Mails.Tables.Add(oDataTable);
-                    oDataTable = null;
-                    oDataTable = new DataTable();
-                    oDataTable = oDsFormatData.Tables["RECIPIENT"].Copy();
-                    oDsPop3Mails.Tables.Add(oDataTable);
-                    oDataTable = null;
-                    oDataTable = new DataTable();
-                    oDataTable = oDsFormatData.Tables["ATTACHMENTS"].Copy();
-                    oDsPop3Mails.Tables.Add(oDataTable);
+                    oDsPop3Mails.Tables.Add(oDsFormatData.Tables["MAILDETAILS"].Copy());
+                    oDsPop3Mails.Tables.Add(oDsFormatData.Tables["RECIPIENT"].Copy());
+                    oDsPop3Mails.Tables.Add(oDsFormatData.Tables["ATTACHMENTS"].Copy());
                     oDsPop3Mails.AcceptChanges();
 
                     sLog += ". Save fetched mail to wrench. Fetched Mail details, UID : " + oDsPop3Mails.Tables["MAILDETAILS"].Rows[0]["UNIQUE_MAIL_ID"].ToString()
@@ -303,11 +292,11 @@ namespace Pop3
 
                         iTransID = -1;
 
-                        iMailCount = oSchedulerTools.GetNextID("NEXT_FETCH_MAIL_DETAILS_ID",
+                        iRetVal = oSchedulerTools.GetNextID("NEXT_FETCH_MAIL_DETAILS_ID",
                             "SYS_COUNTERS",
                             ref iTransID, ref sErr);
 
-                        if (iMailCount != (int)Returncodes.SUCCESS)
+                        if (iRetVal != (int)Returncodes.SUCCESS)
                         {
                             throw (new Exception(sErr));
                         }
