@@ -290,7 +290,7 @@ namespace VelvaTro
 		/// <returns></returns>
 		public static string CompileSQL(string vsInput)
 		{
-			return vsInput.Replace("|","||").Replace("'","''").Trim().ToString();
+			return vsInput.Replace("|","||").Replace("'","''").Trim();
 		}
 
 		/// <summary>

@@ -14,18 +14,18 @@ namespace VelvaTro
 		private static byte[] GenerateByteKey(string vsIn)
 		{
 			int i = 0;
-			int m = 0;
+			int iLength = 0;
 
 			byte[] abKey= new byte [16];
 			
 			//Compute the length of the incoming string.
 			//Here we asume that it is a 16 byte long string.
-			m = vsIn.Length;
-			if (m > 16)
+			iLength = vsIn.Length;
+			if (iLength > 16)
 			{
-				m=16;
+				iLength=16;
 			}
-			for (i=0; i<m;i++)
+			for (i=0; i<iLength;i++)
 			{
 				try
 				{

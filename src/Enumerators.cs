@@ -145,9 +145,7 @@ namespace VelvaTro
                     // Any enum value not listed, including ones added to Objects later, ends up
                     // here. A new object type needs a case or every caller throws.
                     default:
-                        Exception tempException;
-                        tempException = new Exception("Object type undefined!");
-                        throw (tempException);
+                        throw new Exception("Object type undefined!");
 
                 }
 
@@ -171,7 +169,7 @@ namespace VelvaTro
         public static int GetObjectTypeCode(string sObjectType)
         {
 
-            int sTemp = 100;
+            int iObjectType = (int)Objects.None;
 
             // ToUpper uses the current culture, so the comparison with these upper-case literals
             // depends on the thread culture.
@@ -180,84 +178,82 @@ namespace VelvaTro
 
                 case "DOC":
                 case "DOCUMENT":
-                    sTemp = (int)Objects.Document;
+                    iObjectType = (int)Objects.Document;
                     break;
                 case "TSK":
                 case "TASK":
-                    sTemp = (int)Objects.Task;
+                    iObjectType = (int)Objects.Task;
                     break;
                 case "PART":
                 case "PRT":
-                    sTemp = (int)Objects.Part;
+                    iObjectType = (int)Objects.Part;
                     break;
                 case "DCR":
                 case "CHANGE REQUEST":
                 case "CHANGEREQUEST":
-                    sTemp = (int)Objects.ChangeRequest;
+                    iObjectType = (int)Objects.ChangeRequest;
                     break;
                 case "DCN":
                 case "CHANGE NOTE":
                 case "CHANGENOTE":
-                    sTemp = (int)Objects.ChangeNote;
+                    iObjectType = (int)Objects.ChangeNote;
                     break;
                 case "PJT":
                 case "PROJECT":
-                    sTemp = (int)Objects.Project;
+                    iObjectType = (int)Objects.Project;
                     break;
                 case "WORKBREAKDOWNSTRUCTURE":
                 case "WBS":
-                    sTemp = (int)Objects.WorkBreakdownStructure;
+                    iObjectType = (int)Objects.WorkBreakdownStructure;
                     break;
                 case "BOM":
-                    sTemp = (int)Objects.ProductStructure;
+                    iObjectType = (int)Objects.ProductStructure;
                     break;
                 case "MINUTESOFMEETING":
                 case "MOM":
-                    sTemp = (int)Objects.MinutesOfMeeting;
+                    iObjectType = (int)Objects.MinutesOfMeeting;
                     break;
 
                 // "ACTIONITEM" is the only way to get ActionItem back, because its forward code is
                 // "MOM".
                 case "ACTIONITEM":
-                    sTemp = (int)Objects.ActionItem;
+                    iObjectType = (int)Objects.ActionItem;
                     break;
 
                 // "TRANS" is accepted here even though the forward mapping never produces it.
                 case "TRANS":
                 case "TRANSMITTAL":
                 case "TRN":
-                    sTemp = (int)Objects.Transmittal;
+                    iObjectType = (int)Objects.Transmittal;
                     break;
 
                 case "WBG":
-                    sTemp = (int)Objects.Ideation;
+                    iObjectType = (int)Objects.Ideation;
                     break;
 
                 case "ENQ":
-                    sTemp = (int)Objects.Enquiry;
+                    iObjectType = (int)Objects.Enquiry;
                     break;
 
                 case "PRINTMANAGER":
-                    sTemp = (int)Objects.PrintRequest;
+                    iObjectType = (int)Objects.PrintRequest;
                     break;
 
                 case "SCANMANAGER":
-                    sTemp = (int)Objects.ScanRequest;
+                    iObjectType = (int)Objects.ScanRequest;
                     break;
 
                 case "MAIL":
-                    sTemp = (int)Objects.Mail;
+                    iObjectType = (int)Objects.Mail;
                     break;
 
                 default:
-                    Exception tempException;
-                    tempException = new Exception("Object type undefined!");
-                    throw (tempException);
+                    throw new Exception("Object type undefined!");
 
 
             }
 
-            return sTemp;
+            return iObjectType;
 
 
         }
