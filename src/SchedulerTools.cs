@@ -26,7 +26,7 @@ namespace VelvaTro
 			DataSet ods = null;
 			int iRevisionSeriesID = -1;
 			int iCorrsponSource = 0;
-			int loop = 0;
+			int iProcessID = 0;
 			DataSet oDsMailValidate = null;
 			
 			string sSentOn = string.Empty;
@@ -40,9 +40,8 @@ namespace VelvaTro
 			string sFileName = string.Empty;
 			string sFileType = string.Empty;
 			int[] iRetVal = new int[1];
-			int iCorrId1=-1;
+			int iCorrId=-1;
 			int iRevisionNo = 0;
-            int iMailCount = -1;
             DataSet dsMailsData = new DataSet();
 			int iGeneratedCorresNo = -1;
             int iObjectKey = -1;
@@ -51,11 +50,11 @@ namespace VelvaTro
 
 			try
 			{
-                if(iObjectType==5)
+                if(iObjectType==(int)Nucleus_Project_Mail_FetchMail_ObjectType.Project)
                 {
                     iObjectKey = iProjectID;
                 }
-                else if(iObjectType == 10)
+                else if(iObjectType == (int)Nucleus_Project_Mail_FetchMail_ObjectType.User)
                 {
                     iObjectKey = iGenokey;
                 }
@@ -119,11 +118,11 @@ namespace VelvaTro
 					{
 
 
-                        loop++;
+                        iProcessID++;
 
 						#region Save Mail
 
-                            if (iObjectType == 5)
+                            if (iObjectType == (int)Nucleus_Project_Mail_FetchMail_ObjectType.Project)
                             {
                                 sSQL[0] = "*,SELECT count(*) MAIL_ID FROM DOC_CORRESPONDENCE INNER JOIN DOC_INFO ON DOC_CORRESPONDENCE.IDOC_ID=DOC_INFO.IDOC_ID WHERE MAIL_FROM = '" + CompileSQL(rdrMails["SenderName"].ToString()) + "' AND MAIL_SUBJECT = '" + CompileSQL(rdrMails["Subject"].ToString()) + "' AND convert(varchar,MAIL_RECEIPT_DATE,20)='" + Convert.ToDateTime(rdrMails["ReceivedTime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss") + "' AND ORDER_ID=" + iProjectID.ToString();
                             }
@@ -212,8 +211,8 @@ namespace VelvaTro
                                         {
                                             if (mailTos[z].Contains("@") && !(mailTos[z].Contains("\"")))
                                             {
-                                                sMailTo_To = "'" + CompileSQL(CompileSpecialCharacter(mailTos[z].ToString())) + "'";
-                                                sMailTos = CompileSpecialCharacter(mailTos[z].ToString()) + ";";
+                                                sMailTo_To = "'" + CompileSQL(CompileSpecialCharacter(mailTos[z])) + "'";
+                                                sMailTos = CompileSpecialCharacter(mailTos[z]) + ";";
 
 
                                                 sSQL[0] = "*, SELECT LOGIN_NAME,USER_NAME FROM USER_MSTR WHERE EXT_MAIL_ID in (" + sMailTo_To + ")";
@@ -243,8 +242,8 @@ namespace VelvaTro
                                         {
                                             if (mailCCs[z].Contains("@") && !(mailCCs[z].Contains("\"")))
                                             {
-                                                sMailCC_To = "'" + CompileSQL(CompileSpecialCharacter(mailCCs[z].ToString())) + "'";
-                                                sMailCCs = CompileSpecialCharacter(mailCCs[z].ToString()) + ";";
+                                                sMailCC_To = "'" + CompileSQL(CompileSpecialCharacter(mailCCs[z])) + "'";
+                                                sMailCCs = CompileSpecialCharacter(mailCCs[z]) + ";";
 
                                                 sSQL[0] = "*, SELECT LOGIN_NAME,USER_NAME FROM USER_MSTR WHERE EXT_MAIL_ID in (" + sMailCC_To + ")";
                                                 if (oTools.GetData(oTools.Native, sSQL, ref oDsMailCC, ref sErr) != 1) throw new ApplicationException(sErr);
@@ -261,8 +260,8 @@ namespace VelvaTro
                                     ds.Tables["INPUT_MAIN"].Rows.Clear();
 	                                ds.Tables["INPUT_DOC_CORRESPONDENCE"].Rows.Clear();
                                     oDrNew = ds.Tables["INPUT_MAIN"].NewRow();
-                                    rdrMails["PROCESS_ID"] = loop;
-                                    oDrNew["PROCESS_ID"] = loop;
+                                    rdrMails["PROCESS_ID"] = iProcessID;
+                                    oDrNew["PROCESS_ID"] = iProcessID;
                                     oDrNew["DOC_TYPE"] = 2;
                                     oDrNew["GENO_KEY"] = iGenokey;
                                     oDrNew["DOC_NO"] = sDocNo;
@@ -278,7 +277,7 @@ namespace VelvaTro
                                     ds.Tables["INPUT_MAIN"].Rows.Add(oDrNew);
 
                                     oDrNew = ds.Tables["INPUT_DOC_CORRESPONDENCE"].NewRow();
-                                    oDrNew["PROCESS_ID"] = loop;
+                                    oDrNew["PROCESS_ID"] = iProcessID;
                                     oDrNew["MAIL_FROM"] = rdrMails["SenderName"].ToString();
                                     if (sLogin_ToName.Length > 0) oDrNew["MAIL_TO"] = sLogin_ToName.Substring(0, sLogin_ToName.Length - 1);
                                     if (sLogin_CCName.Length > 0) oDrNew["MAIL_CC"] = sLogin_CCName.Substring(0, sLogin_CCName.Length - 1);
@@ -298,7 +297,7 @@ namespace VelvaTro
                                     if (iCorrsponSource == 1)
                                     {
                                         // Set internal recipients
-                                        int iProcessIDofRecipients = loop;
+                                        int iProcessIDofRecipients = iProcessID;
                                         string[] arrMailTo = oTools.CompileSQL(sLogin_ToName).Trim().Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                                         for (int count = 0; count < arrMailTo.Length; count++)
                                         {
@@ -307,8 +306,8 @@ namespace VelvaTro
                                                 DataRow oDrECorrRecipients = ds.Tables["CORRESPONDENCE_RECIPIENTS"].NewRow();
                                                 oDrECorrRecipients["PROCESS_ID"] = iProcessIDofRecipients;
                                                 oDrECorrRecipients["RECIPIENTS_TYPE"] = 0;
-                                                string[] arrMailToUser = oTools.CompileSQL(arrMailTo[count].ToString()).Trim().Split(new char[] { '(' }, StringSplitOptions.RemoveEmptyEntries);
-                                                oDrECorrRecipients["RECIPIENTS"] = arrMailToUser[0].ToString();
+                                                string[] arrMailToUser = oTools.CompileSQL(arrMailTo[count]).Trim().Split(new char[] { '(' }, StringSplitOptions.RemoveEmptyEntries);
+                                                oDrECorrRecipients["RECIPIENTS"] = arrMailToUser[0];
                                                 oDrECorrRecipients["READ_STATUS"] = 0;
                                                 ds.Tables["CORRESPONDENCE_RECIPIENTS"].Rows.Add(oDrECorrRecipients);
                                             }
@@ -317,7 +316,7 @@ namespace VelvaTro
                                                 DataRow oDrECorrExtRecipients = ds.Tables["CORRESPONDENCE_EXT_RECIPIENTS"].NewRow();
                                                 oDrECorrExtRecipients["PROCESS_ID"] = iProcessIDofRecipients;
                                                 oDrECorrExtRecipients["RECIPIENTS_TYPE"] = 0;
-                                                oDrECorrExtRecipients["RECIPIENTS"] = arrMailTo[count].ToString();
+                                                oDrECorrExtRecipients["RECIPIENTS"] = arrMailTo[count];
                                                 ds.Tables["CORRESPONDENCE_EXT_RECIPIENTS"].Rows.Add(oDrECorrExtRecipients);
                                             }
                                         }
@@ -329,8 +328,8 @@ namespace VelvaTro
                                                 DataRow oDrECorrRecipients = ds.Tables["CORRESPONDENCE_RECIPIENTS"].NewRow();
                                                 oDrECorrRecipients["PROCESS_ID"] = iProcessIDofRecipients;
                                                 oDrECorrRecipients["RECIPIENTS_TYPE"] = 1;
-                                                string[] arrMailCCUser = oTools.CompileSQL(arrMailCC[count].ToString().Replace(";", "")).Trim().Split(new char[] { '(' }, StringSplitOptions.RemoveEmptyEntries);
-                                                oDrECorrRecipients["RECIPIENTS"] = arrMailCCUser[0].ToString();
+                                                string[] arrMailCCUser = oTools.CompileSQL(arrMailCC[count].Replace(";", "")).Trim().Split(new char[] { '(' }, StringSplitOptions.RemoveEmptyEntries);
+                                                oDrECorrRecipients["RECIPIENTS"] = arrMailCCUser[0];
                                                 oDrECorrRecipients["READ_STATUS"] = 0;
                                                 ds.Tables["CORRESPONDENCE_RECIPIENTS"].Rows.Add(oDrECorrRecipients);
                                             }
@@ -339,7 +338,7 @@ namespace VelvaTro
                                                 DataRow oDrECorrExtRecipients = ds.Tables["CORRESPONDENCE_EXT_RECIPIENTS"].NewRow();
                                                 oDrECorrExtRecipients["PROCESS_ID"] = iProcessIDofRecipients;
                                                 oDrECorrExtRecipients["RECIPIENTS_TYPE"] = 1;
-                                                oDrECorrExtRecipients["RECIPIENTS"] = arrMailCC[count].ToString();
+                                                oDrECorrExtRecipients["RECIPIENTS"] = arrMailCC[count];
                                                 ds.Tables["CORRESPONDENCE_EXT_RECIPIENTS"].Rows.Add(oDrECorrExtRecipients);
                                             }
                                         }
@@ -369,9 +368,9 @@ namespace VelvaTro
                                     //Upload the Mail Message in to server
                                     int.TryParse(ds.Tables[0].Rows[0]["FILE_ID"].ToString(), out iFileID);
                                     int.TryParse(ds.Tables[0].Rows[0]["IDOC_ID"].ToString(), out iIdocId);
-                                    int.TryParse(ds.Tables[0].Rows[0]["CORR_ID"].ToString(), out iCorrId1);
+                                    int.TryParse(ds.Tables[0].Rows[0]["CORR_ID"].ToString(), out iCorrId);
                                     rdrMails["IDOC_ID"] = iIdocId;
-                                    rdrMails["CORR_ID"] = iCorrId1;
+                                    rdrMails["CORR_ID"] = iCorrId;
                                     rdrMails["GENO_KEY"] = iGenokey;
                                     rdrMails["REVISION_NO"] = iRevisionNo;
 
@@ -408,10 +407,10 @@ namespace VelvaTro
                                     }
                                     
 
-                                    if (iObjectType == 5 || iObjectType == 1)
+                                    if (iObjectType == (int)Nucleus_Project_Mail_FetchMail_ObjectType.Project || iObjectType == 1)
                                     {
-							if (LinkCorrespondenceToProject(iProjectID,iCorrId1, "", ref sErr) != 1) throw new ApplicationException(sErr);
-                                        rdrMails["COR_MAIL_ID"] = iCorrId1;
+							if (LinkCorrespondenceToProject(iProjectID,iCorrId, "", ref sErr) != 1) throw new ApplicationException(sErr);
+                                        rdrMails["COR_MAIL_ID"] = iCorrId;
 
 										//Update max. correspondence fetch date
                                         sSQL[0] = "Update ORDER_RESOURCES set MAIL_FETCH_ON =" + sSentOn + " WHERE LOGIN_NAME = 'ADMIN' AND ORDER_ID=" + iProjectID.ToString();
@@ -444,8 +443,7 @@ namespace VelvaTro
                                                 "\r\n                                                VALUES ( " + rdrMails["CORR_ID"].ToString() + ", '" + CompileSQL(SUserName) + "' , '" + CompileSQL(rdrMails["UNIQUE_MAIL_ID"].ToString()) + "' , " + iProjectID.ToString() + "," + iNextProjectMailID.ToString() + " )";
                                     if (ExecuteSQL(sSQL, ref iRetVal, ref sErr) != 1) throw new ApplicationException(sErr);
 
-									iMailCount = 1;
-                                    rdrMails["MAIL_ADDED"] = iMailCount;
+                                    rdrMails["MAIL_ADDED"] = 1;
 								}
 								
 								else
@@ -554,8 +552,8 @@ namespace VelvaTro
             }
             catch (Exception ex)
             {
-                sErr = ex.Message.ToString();
-                sLog += sErr.ToString();
+                sErr = ex.Message;
+                sLog += sErr;
             }
 
             finally
@@ -569,7 +567,7 @@ namespace VelvaTro
         #region OpenConfig
 		private void OpenConfig(ref Shared.Tools roTools)
 		{
-			int oReturn =-1;
+			int iReturn =-1;
 			string sErr = "";
 			string confPath = "";
 			string sServerURL = "";
@@ -582,14 +580,12 @@ namespace VelvaTro
 			string sProxyPasswordTemp = "";
             DataSet ds = new DataSet();
             string[] sqlSelect = new string[2];
-			string sConfigServerFileTemp = "";
 			try
 			{
 				Cursor.Current = Cursors.WaitCursor;
 				roTools = new Shared.Tools();
 				roTools.ApplicationName = "WRENCH";
-				 sConfigServerFileTemp = Application.StartupPath;
-				roTools.ApplicationPath =sConfigServerFileTemp;
+				roTools.ApplicationPath =Application.StartupPath;
 				confPath = roTools.ApplicationPath;
 				if(!confPath[confPath.Length-1].ToString().Equals("\\"))
 				{
@@ -602,19 +598,19 @@ namespace VelvaTro
 				}
                 roTools.CallLights += new Shared.Tools.DelegateCallLights(CallLights);
 				// Check Config File and Get Sever Url
-				oReturn = CTools.ReadConfigData("SERVER","SERVER_URL",ref sServerURL,confPath,ref sErr);
-				if (oReturn !=1)
+				iReturn = CTools.ReadConfigData("SERVER","SERVER_URL",ref sServerURL,confPath,ref sErr);
+				if (iReturn !=1)
 				{
                     throw new ApplicationException("Configuration URL is missing");
 				}
 	
-				oReturn = CTools.ReadConfigData("SERVER","PROXY_URL",ref sProxyURL,confPath,ref sErr);
-				oReturn = CTools.ReadConfigData("SERVER","PROXY_USER_NAME",ref sProxyUserName,confPath,ref sErr);
-				oReturn = CTools.ReadConfigData("SERVER","PROXY_PASSWORD",ref sProxyPassword,confPath,ref sErr);
-                oReturn = Cryptography.Decrypt_String(sServerURL, ref sServerURLTemp, ref sErr);
-                oReturn = Cryptography.Decrypt_String(sProxyURL, ref sProxyURLTemp, ref sErr);
-                oReturn = Cryptography.Decrypt_String(sProxyUserName, ref sProxyUserNameTemp, ref sErr);
-                oReturn = Cryptography.Decrypt_String(sProxyPassword, ref sProxyPasswordTemp, ref sErr);
+				iReturn = CTools.ReadConfigData("SERVER","PROXY_URL",ref sProxyURL,confPath,ref sErr);
+				iReturn = CTools.ReadConfigData("SERVER","PROXY_USER_NAME",ref sProxyUserName,confPath,ref sErr);
+				iReturn = CTools.ReadConfigData("SERVER","PROXY_PASSWORD",ref sProxyPassword,confPath,ref sErr);
+                iReturn = Cryptography.Decrypt_String(sServerURL, ref sServerURLTemp, ref sErr);
+                iReturn = Cryptography.Decrypt_String(sProxyURL, ref sProxyURLTemp, ref sErr);
+                iReturn = Cryptography.Decrypt_String(sProxyUserName, ref sProxyUserNameTemp, ref sErr);
+                iReturn = Cryptography.Decrypt_String(sProxyPassword, ref sProxyPasswordTemp, ref sErr);
 
 				sServerURLTemp=sServerURLTemp.Replace("\0","");
 				sProxyURLTemp=sProxyURLTemp.Replace("\0","");
@@ -696,7 +692,7 @@ namespace VelvaTro
 
             catch (Exception ex)
             {
-                rsErr = ex.Message.ToString();
+                rsErr = ex.Message;
             }
             finally
             {
@@ -740,7 +736,7 @@ namespace VelvaTro
             }
             catch (Exception ex)
             {
-                rsErr = "Fetch Mail operation failed. Kindly check your Incoming Mail Server settings and E-mail Account settings." + ex.Message.ToString();
+                rsErr = "Fetch Mail operation failed. Kindly check your Incoming Mail Server settings and E-mail Account settings." + ex.Message;
                 return -1;
             }
             finally

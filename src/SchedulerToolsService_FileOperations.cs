@@ -597,15 +597,15 @@ namespace VelvaTro
         }
 
         /// <summary>
-        /// Checks that mail is configured for the project or genealogy, then reads up to 5
-        /// (project) or 10 (genealogy) mails from the POP3 server configured in SYS_CONFIG. It
+        /// Checks that mail is configured for the project or genealogy, then reads the mails of
+        /// that project or genealogy mailbox from the POP3 server configured in SYS_CONFIG. It
         /// returns 1 only when the inbox table has at least one row. An empty mailbox is also
         /// reported through rsErr as a failure.
         /// </summary>
         private int FetchMails(bool blnProjectDependent, int iProjectID, int iGenokey, ref string sLog, ref string rsErr)
         {
             int iRetval = -1;
-            int iMaxMailsAtATime = -1;
+            int iObjectType = -1;
             int delMail = -1;
             int[] iRetVals = new int[1];
             string[] arrList1 = new string[1];
@@ -736,7 +736,7 @@ namespace VelvaTro
                 #region Fetch Id,Password
                 if (blnProjectDependent)
                 {
-                    iMaxMailsAtATime = 5;
+                    iObjectType = (int)Nucleus_Project_Mail_FetchMail_ObjectType.Project;
                     // An empty result means the project has no resource row and fetching is
                     // refused. This check applies only when the query itself succeeds.
                     arrList1[0] = "*,SELECT MAIL_FETCH_ON FROM ORDER_RESOURCES WHERE ORDER_ID=" + iProjectID;
@@ -790,7 +790,7 @@ namespace VelvaTro
                 else
                 {
 
-                    iMaxMailsAtATime = 10;
+                    iObjectType = (int)Nucleus_Project_Mail_FetchMail_ObjectType.User;
                     arrList1[0] = "*,SELECT * FROM DP_LEVEL_DOC WHERE GENO_KEY = " + iGenokey;
                     iRetval = GetData(arrList1, ref ods_Genealogy, ref rsErr);
                     if (iRetval != -1)
@@ -832,7 +832,7 @@ namespace VelvaTro
 
                 // The return value is not checked. Success is judged only by whether the inbox
                 // table has rows.
-                iRetval = FetchPop3Mails(ref odsInBox, sId, sPassword, sMail_Server, iMail_Port, iGenokey, iMaxMailsAtATime, iProjectID, delMail, ref sLog, ref rsErr);
+                iRetval = FetchPop3Mails(ref odsInBox, sId, sPassword, sMail_Server, iMail_Port, iGenokey, iObjectType, iProjectID, delMail, ref sLog, ref rsErr);
                 if (odsInBox == null || odsInBox.Tables.Count == 0 || odsInBox.Tables[0].Rows.Count == 0)
                 {
                     rsErr = "Unable to read mail details from mail server.";
