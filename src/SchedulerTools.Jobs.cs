@@ -18,14 +18,14 @@ namespace VelvaTro
             int iMailsSent = 0;
             int[] iData = new int[1];
 
-            string sMailServer = "";
+            string sSendErr = "";
             string sToMail = "";
             string sMailMessage = "";
             string sObject = "";
             string sSubject = "";
-            string[] arrTables = null;
+            string[] arrColumns = null;
             string[] arrSqls = new string[1];
-            string ObjectName = "";
+            string sObjectName = "";
             string sRoutingIds = "";
 
             DataTable dtUsers, dtUsers1;
@@ -49,9 +49,7 @@ namespace VelvaTro
                             + "(GETDATE()>= WF_RUN_ROUTING_HISTORY.ALERT_DATE) AND  "
                             + "WF_RUN_ROUTING_HISTORY.GUIDED_UNGUIDED = 1 ";
 
-                arrTables = arrSqls;
-
-                iReturn = GetData(arrTables, ref dstInputs, ref rsErr);
+                iReturn = GetData(arrSqls, ref dstInputs, ref rsErr);
                 if (iReturn == -1)
                 {
                     sLogMessage += "Failed: " + rsErr + "\n";
@@ -83,20 +81,20 @@ namespace VelvaTro
             try    //To form user details
             {
 
-                arrTables = new string[4];
-                arrTables[0] = "ROUTING_ID";
-                arrTables[1] = "SENT_BY";
-                arrTables[2] = "OBJECT_TYPE";
-                arrTables[3] = "OBJECT_ID";
+                arrColumns = new string[4];
+                arrColumns[0] = "ROUTING_ID";
+                arrColumns[1] = "SENT_BY";
+                arrColumns[2] = "OBJECT_TYPE";
+                arrColumns[3] = "OBJECT_ID";
                 // Sender and recipient are taken as two separate distinct sets, then renamed to
                 // USERS and merged, so both sides of a routing step get the alert.
-                dtUsers = SelectDistinct(dstInputs.Tables[0].Copy(), arrTables);
+                dtUsers = SelectDistinct(dstInputs.Tables[0].Copy(), arrColumns);
 
-                arrTables[0] = "ROUTING_ID";
-                arrTables[1] = "SENT_TO";
-                arrTables[2] = "OBJECT_TYPE";
-                arrTables[3] = "OBJECT_ID";
-                dtUsers1 = SelectDistinct(dstInputs.Tables[0].Copy(), arrTables);
+                arrColumns[0] = "ROUTING_ID";
+                arrColumns[1] = "SENT_TO";
+                arrColumns[2] = "OBJECT_TYPE";
+                arrColumns[3] = "OBJECT_ID";
+                dtUsers1 = SelectDistinct(dstInputs.Tables[0].Copy(), arrColumns);
                 // Both columns must carry the same name before the merge, or Merge would add
                 // SENT_BY and SENT_TO as two columns and half of each row's USERS would be empty.
                 dtUsers.Columns["SENT_BY"].ColumnName = "USERS";
@@ -104,15 +102,15 @@ namespace VelvaTro
                 dtUsersTo.Merge(dtUsers);
                 dtUsersTo.Merge(dtUsers1);
 
-                foreach (DataRow dtCur in dtUsersTo.Rows)   //Take distinct User
+                foreach (DataRow drUser in dtUsersTo.Rows)   //Take distinct User
                 {
-                    ObjectName = Get_ObjectName(dtCur["OBJECT_TYPE"].ToString());
-                    iObjectID = System.Convert.ToInt32(dtCur["OBJECT_ID"].ToString());
-                    sMailMessage = " This is an automated mail set for the " + ObjectName + ". \r\n";
+                    sObjectName = Get_ObjectName(drUser["OBJECT_TYPE"].ToString());
+                    iObjectID = System.Convert.ToInt32(drUser["OBJECT_ID"].ToString());
+                    sMailMessage = " This is an automated mail set for the " + sObjectName + ". \r\n";
 
                     // If the object details cannot be read, no mail goes to this user, and nothing
                     // is logged for it.
-                    iReturn = Get_ObjectDetails(iObjectID, dtCur["OBJECT_TYPE"].ToString(), ref sMailMessage, ref rsErr);
+                    iReturn = Get_ObjectDetails(iObjectID, drUser["OBJECT_TYPE"].ToString(), ref sMailMessage, ref rsErr);
                     if (iReturn == -1)
                     {
 
@@ -121,8 +119,8 @@ namespace VelvaTro
                     {
                         sSubject = "Workflow Alert";
 
-                        sToMail = dtCur["USERS"].ToString();
-                        iReturn = SendMail(sToMail, sSubject, sMailMessage, ExternalMailList.Workflow_AlertGuided, ref sMailServer);
+                        sToMail = drUser["USERS"].ToString();
+                        iReturn = SendMail(sToMail, sSubject, sMailMessage, ExternalMailList.Workflow_AlertGuided, ref sSendErr);
                         if (iReturn == -1)
                         {
                             sLogMessage += "Failed: " + rsErr + "\n";
@@ -181,17 +179,17 @@ namespace VelvaTro
             int iMailsSent = 0;
             int[] iData = new int[1];
 
-            string sMailServer = "";
+            string sSendErr = "";
             string sToMail = "";
             string sMailMessage = "";
             string sUserName = "";
             string sObject = "";
             string sSubject = "";
-            string[] arrTables = new string[2];
+            string[] arrQueries = new string[2];
             string[] arrSqls = new string[1];
             DataSet dstInputs = new DataSet();
             DataSet dstInputs1 = new DataSet();
-            DataSet dstInputs2 = new DataSet();
+            DataSet dstEscalCheck = new DataSet();
             try
             {
 
@@ -250,13 +248,13 @@ namespace VelvaTro
                     // The first query counts earlier escalations for this user, routing and
                     // sub-routing, and a non-zero count suppresses the mail. The second query runs
                     // WF_SET_MAIL to fetch any configured subject and message.
-                    arrTables[0] = "*, SELECT count(*) from WF_MAIL_ESCAL_USERS WHERE LOGIN_NAME='" + CompileSQL(drTable["LOGIN_NAME"].ToString()) + "' AND ROUTING_ID = " + drTable["ROUTING_ID"]?.ToString() + " AND ROUTING_SUB_ID = " + drTable["ROUTING_SUB_ID"]?.ToString();
-                    arrTables[1] = "*,EXEC WF_SET_MAIL '" + drTable["OBJECT_TYPE"].ToString() + "'," + iObjectID.ToString() + ", '' , 23";
+                    arrQueries[0] = "*, SELECT count(*) from WF_MAIL_ESCAL_USERS WHERE LOGIN_NAME='" + CompileSQL(drTable["LOGIN_NAME"].ToString()) + "' AND ROUTING_ID = " + drTable["ROUTING_ID"]?.ToString() + " AND ROUTING_SUB_ID = " + drTable["ROUTING_SUB_ID"]?.ToString();
+                    arrQueries[1] = "*,EXEC WF_SET_MAIL '" + drTable["OBJECT_TYPE"].ToString() + "'," + iObjectID.ToString() + ", '' , 23";
 
-                    iReturn = GetData(arrTables, ref dstInputs2, ref rsErr);
+                    iReturn = GetData(arrQueries, ref dstEscalCheck, ref rsErr);
                     // Table 0 must hold the count row. If GetData fails, the row is skipped
                     // without a mail.
-                    if (iReturn == -1 || System.Convert.ToInt32(dstInputs2.Tables[0].Rows[0][0].ToString()) > 0)
+                    if (iReturn == -1 || System.Convert.ToInt32(dstEscalCheck.Tables[0].Rows[0][0].ToString()) > 0)
                     {
 
                     }
@@ -269,11 +267,11 @@ namespace VelvaTro
                             // The configured message is used only when the procedure returned a
                             // second table with a non-null Message. Otherwise the built-in text
                             // below is used.
-                            if (dstInputs2 != null && dstInputs2.Tables.Count >= 2 && dstInputs2.Tables[1].Rows.Count > 0 &&
-                                dstInputs2.Tables[1].Rows[0]["Message"] != DBNull.Value)
+                            if (dstEscalCheck != null && dstEscalCheck.Tables.Count >= 2 && dstEscalCheck.Tables[1].Rows.Count > 0 &&
+                                dstEscalCheck.Tables[1].Rows[0]["Message"] != DBNull.Value)
                             {
-                                sMailMessage = dstInputs2.Tables[1].Rows[0]["Message"].ToString().Trim();
-                                sSubject = dstInputs2.Tables[1].Rows[0]["Subject"].ToString().Trim();
+                                sMailMessage = dstEscalCheck.Tables[1].Rows[0]["Message"].ToString().Trim();
+                                sSubject = dstEscalCheck.Tables[1].Rows[0]["Subject"].ToString().Trim();
                             }
                         }
                         catch { }
@@ -296,7 +294,7 @@ namespace VelvaTro
                             sSubject = "Workflow Escalation Alert";
                         sUserName = drTable["LOGIN_NAME"].ToString();
 
-                        iReturn = SendMail(sUserName, sSubject, sMailMessage, ExternalMailList.Workflow_EscalUsers, ref sMailServer);
+                        iReturn = SendMail(sUserName, sSubject, sMailMessage, ExternalMailList.Workflow_EscalUsers, ref sSendErr);
                         if (iReturn == -1)
                         {
                             sLogMessage += "Failed: " + rsErr + "\n";
@@ -341,7 +339,7 @@ namespace VelvaTro
             int iReturn = -1;
             int iMailsSent = 0;
 
-            string sMailServer = "";
+            string sSendErr = "";
             string sToMail = "";
             string sMailMessage = "";
             string sUserName = "";
@@ -393,7 +391,7 @@ namespace VelvaTro
                                 + "ACTIONEE : " + drCur["ACTIONEE"].ToString() + "\r\n "
                                 + "SCHEDULED DATE : " + drCur["COMP_DATE"].ToString();
 
-                    iReturn = SendMail(sUserName, sSubject, sMailMessage, ExternalMailList.MOM_EscalUsers, ref sMailServer);
+                    iReturn = SendMail(sUserName, sSubject, sMailMessage, ExternalMailList.MOM_EscalUsers, ref sSendErr);
                     if (iReturn == -1)
                     {
                         sLogMessage += "Failed: " + rsErr + "\n";
@@ -493,7 +491,7 @@ namespace VelvaTro
 
             int iReturn = -1;
             int iMailsSent = 0;
-            string sMailServer = "";
+            string sSendErr = "";
             string[] arrSqls = new string[2];
             int[] iData = new int[1];
 
@@ -553,7 +551,7 @@ namespace VelvaTro
                             foreach (DataRow drCur1 in drs)
                             {
                                 iReturn = SendMail(drCur1["LOGIN_NAME"].ToString().Trim(), drCur["SUBJECT"].ToString(),
-                                        drCur["MESSGE"].ToString(), ExternalMailList.Correspondance_Notification, ref sMailServer);
+                                        drCur["MESSGE"].ToString(), ExternalMailList.Correspondance_Notification, ref sSendErr);
 
                                 if (iReturn == -1)
                                 {
@@ -579,7 +577,7 @@ namespace VelvaTro
                             foreach (DataRow drCur1 in drs)
                             {
                                 iReturn = SendMail(drCur1["LOGIN_NAME"].ToString().Trim(), drCur["SUBJECT"].ToString(),
-                                    drCur["MESSGE"].ToString(), ExternalMailList.Correspondance_Notification, ref sMailServer);
+                                    drCur["MESSGE"].ToString(), ExternalMailList.Correspondance_Notification, ref sSendErr);
                                 if (iReturn == -1)
                                 {
                                     sLogMessage += "Failed: " + rsErr + "\n";
@@ -603,7 +601,7 @@ namespace VelvaTro
                                 foreach (DataRow drCur1 in drs)
                                 {
                                     iReturn = SendMail(drCur1["LOGIN_NAME"].ToString().Trim(), drCur["SUBJECT"].ToString(),
-                                        drCur["MESSGE"].ToString(), ExternalMailList.Correspondance_Notification, ref sMailServer);
+                                        drCur["MESSGE"].ToString(), ExternalMailList.Correspondance_Notification, ref sSendErr);
                                     if (iReturn == -1)
                                     {
                                         sLogMessage += "Failed: " + rsErr + "\n";
