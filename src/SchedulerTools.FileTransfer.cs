@@ -29,7 +29,7 @@ namespace VelvaTro
                 // sRight is concatenated into both queries as a column name, so it has to start
                 // with "DOC_" and hold only letters, digits and underscores. A value shorter than
                 // four characters makes Substring throw, and the catch turns that into -1.
-                if (sRight.Substring(0, 4).ToString() != sDocAccess ||
+                if (sRight.Substring(0, 4) != sDocAccess ||
                     !System.Text.RegularExpressions.Regex.IsMatch(sRight, "^[A-Za-z0-9_]+$"))
                 {
                     rsErr = "Specified security level can’t be used for a document";
@@ -165,7 +165,7 @@ namespace VelvaTro
 
             rsErr = "";
             sConfigFile = GetServiceInstalledPath() + "EPCSysConfig.xml";
-            if (CTools.ReadConfigData("OPTIONS", "Native DB Connect String", ref sEncryptedConnect, sConfigFile, ref rsErr) > 0)
+            if (CTools.ReadConfigData("OPTIONS", ConfigFileFields.NativeDBConnectString, ref sEncryptedConnect, sConfigFile, ref rsErr) > 0)
             {
                 // The decrypt result is not checked. A failed decrypt leaves sConnect empty, and
                 // Open then fails inside the try.
@@ -222,7 +222,7 @@ namespace VelvaTro
             int iRet = -1;
             string sSourceValutPath;
             string sSourceServerURL;
-            int sSourceServerID;
+            int iSourceServerID;
             string sToken;
             WrenchServer oSrv = null;
 
@@ -252,7 +252,7 @@ namespace VelvaTro
                                 sSourceValutPath = oSourceFileDs.Tables[0].Rows[0]["ORG_VAULT_PATH"].ToString();
 
                             sSourceServerURL = oSourceFileDs.Tables[0].Rows[0]["ORG_SERVER_URL"].ToString();
-                            sSourceServerID = Convert.ToInt32(oSourceFileDs.Tables[0].Rows[0]["ORG_SERVER_ID"].ToString());
+                            iSourceServerID = Convert.ToInt32(oSourceFileDs.Tables[0].Rows[0]["ORG_SERVER_ID"].ToString());
                             if (oSourceFileDs.Tables[0].Rows[0]["REP_VAULT_PATH"] != DBNull.Value &&
                                 oSourceFileDs.Tables[0].Rows[0]["REP_VAULT_PATH"].ToString() != string.Empty)
                             {
@@ -273,13 +273,13 @@ namespace VelvaTro
                                 if (InitialiseSatelliteServer(sSourceServerURL, ref oSrv, ref ErrorOnFailure) == 1)
                                 {
                                     //get file from source location to local temp
-                                    if (miFileTransportMode == 1)
+                                    if (miFileTransportMode == (int)TransportModeFiles.ChunkBased)
                                     {
                                         //Retrive file in chunks
                                         if (GetFile_InChunks(sToken, sSourceValutPath, sSourceServerURL, ref DestinationFileName, ref ErrorOnFailure) == 1)
                                             iRet = 1;
                                     }
-                                    else if (miFileTransportMode == 2)
+                                    else if (miFileTransportMode == (int)TransportModeFiles.WebRequest)
                                     {
                                         //Retrive file with web request
                                         if (GetFile_WebRequest(sToken, sSourceValutPath, sSourceServerURL, ref DestinationFileName, ref ErrorOnFailure) == 1)
@@ -410,12 +410,12 @@ namespace VelvaTro
                         sTargetFileLocation = TargetServerVaultPath + Path.GetFileName(SourceFileVaultPath);
 
                         //Upload file in chunks
-                        if (miFileTransportMode == 1)
+                        if (miFileTransportMode == (int)TransportModeFiles.ChunkBased)
                         {
                             if (PutFile_InChunks(sToken, SourceFileVaultPath, sTargetFileLocation, TargetServerURL, ref ErrorOnFailure) == 1)
                                 iRet = 1;
                         }
-                        else if (miFileTransportMode == 2)
+                        else if (miFileTransportMode == (int)TransportModeFiles.WebRequest)
                         {
                             //Upload with web rquest
                             if (PutFile_WebRequest(sToken, SourceFileVaultPath, sTargetFileLocation, TargetServerURL, ref ErrorOnFailure) == 1)
@@ -440,7 +440,7 @@ namespace VelvaTro
                         sTargetFileLocation = TargetServerVaultPath + Path.GetFileName(SourceFileVaultPath);
 
                         //Retrieve file in chunks
-                        if (miFileTransportMode == 1)
+                        if (miFileTransportMode == (int)TransportModeFiles.ChunkBased)
                         {
                             if (GetFile_InChunks(sToken, SourceFileVaultPath, SoruceServerURL, ref sTempSourceFileLocation, ref ErrorOnFailure) == 1)
                             {
@@ -450,7 +450,7 @@ namespace VelvaTro
                                 iRet = 1;
                             }
                         }
-                        else if (miFileTransportMode == 2)
+                        else if (miFileTransportMode == (int)TransportModeFiles.WebRequest)
                         {
                             //Retrive file with web request
                             if (GetFile_WebRequest(sToken, SourceFileVaultPath, SoruceServerURL, ref sTempSourceFileLocation, ref ErrorOnFailure) == 1)
@@ -481,7 +481,7 @@ namespace VelvaTro
                         sTargetFileLocation = TargetServerVaultPath + Path.GetFileName(SourceFileVaultPath);
 
                         //Retrieve file in chunks
-                        if (miFileTransportMode == 1)
+                        if (miFileTransportMode == (int)TransportModeFiles.ChunkBased)
                         {
                             if (GetFile_InChunks(sToken, SourceFileVaultPath, SoruceServerURL, ref sTempSourceFileLocation, ref ErrorOnFailure) == 1)
                             {
@@ -494,7 +494,7 @@ namespace VelvaTro
                             }
 
                         }
-                        else if (miFileTransportMode == 2)
+                        else if (miFileTransportMode == (int)TransportModeFiles.WebRequest)
                         {
                             //Retrive file with web request
                             if (GetFile_WebRequest(sToken, SourceFileVaultPath, SoruceServerURL, ref sTempSourceFileLocation, ref ErrorOnFailure) == 1)
@@ -575,7 +575,7 @@ namespace VelvaTro
         {
             int iRet = -1;
             int iRes;
-            int FRead = 20000000;
+            int iChunkSize = 20000000;
             int iToBeRead;
             int iLeft;
             int iStatus = 1;
@@ -586,7 +586,7 @@ namespace VelvaTro
             string[] sArray = new string[1];
             FileStream oStream = null;
             WrenchServer oSrv = null;
-            byte[] terms = null;
+            byte[] oBuff = null;
             try
             {
 
@@ -603,34 +603,34 @@ namespace VelvaTro
                             while (iStatus > 0)
                             {
                                 //Determine position of to be read bytes
-                                iToBeRead = iLeft - iBytesRead > FRead ? FRead : iLeft - iBytesRead;
+                                iToBeRead = iLeft - iBytesRead > iChunkSize ? iChunkSize : iLeft - iBytesRead;
 
                                 //Determine weather this is the last packet
-                                if (iBytesRead + FRead > iLeft)
+                                if (iBytesRead + iChunkSize > iLeft)
                                     iToBeRead = iLeft - iBytesRead;
                                 else
-                                    iToBeRead = FRead;
+                                    iToBeRead = iChunkSize;
 
 
                                 //create the array of size to be read
-                                terms = null;
-                                terms = new byte[iToBeRead];
+                                oBuff = null;
+                                oBuff = new byte[iToBeRead];
 
                                 // For example, a 45,000,000-byte file is sent as blocks of
                                 // 20,000,000, 20,000,000 and 5,000,000, and only the last is
                                 // flagged. When the length is an exact multiple, such as
                                 // 40,000,000, no block is flagged. The loop then makes a
                                 // zero-length pass, which is not sent.
-                                if (iToBeRead < FRead) bLastPacket = true; else bLastPacket = false;
+                                if (iToBeRead < iChunkSize) bLastPacket = true; else bLastPacket = false;
 
 
                                 //Read data into array
-                                iStatus = oStream.Read(terms, 0, iToBeRead);
+                                iStatus = oStream.Read(oBuff, 0, iToBeRead);
 
                                 if (iStatus != 0)
                                 {
                                     //Send bytes to server
-                                    iRes = oSrv.PutFileNew2(vsToken, vsTargetPath, sTempTarPath, terms, bLastPacket, iLeft, ref rsErr);
+                                    iRes = oSrv.PutFileNew2(vsToken, vsTargetPath, sTempTarPath, oBuff, bLastPacket, iLeft, ref rsErr);
                                     if (iRes == -1)
                                         throw (new Exception(rsErr));
                                 }
@@ -638,7 +638,7 @@ namespace VelvaTro
                                 iBytesRead = iBytesRead + iStatus;
 
                             }
-                            terms = null;
+                            oBuff = null;
                             oStream.Close();
                             iRet = 1;
                         }
@@ -657,7 +657,7 @@ namespace VelvaTro
 
                 // A "not well-formed XML" reply is retried once with a new server object and temp
                 // path. iStatus and iBytesRead are reset, so the retry starts again from byte 0.
-                if (Ex.Message.ToString().Contains("Response is not well-formed XML."))
+                if (Ex.Message.Contains("Response is not well-formed XML."))
                 {
                     try
                     {
@@ -674,29 +674,29 @@ namespace VelvaTro
                                     while (iStatus > 0)
                                     {
                                         //Determine position of to be read bytes
-                                        iToBeRead = iLeft - iBytesRead > FRead ? FRead : iLeft - iBytesRead;
+                                        iToBeRead = iLeft - iBytesRead > iChunkSize ? iChunkSize : iLeft - iBytesRead;
 
                                         //Determine weather this is the last packet
-                                        if (iBytesRead + FRead > iLeft)
+                                        if (iBytesRead + iChunkSize > iLeft)
                                             iToBeRead = iLeft - iBytesRead;
                                         else
-                                            iToBeRead = FRead;
+                                            iToBeRead = iChunkSize;
 
 
                                         //create the array of size to be read
-                                        terms = null;
-                                        terms = new byte[iToBeRead];
+                                        oBuff = null;
+                                        oBuff = new byte[iToBeRead];
 
-                                        if (iToBeRead < FRead) bLastPacket = true; else bLastPacket = false;
+                                        if (iToBeRead < iChunkSize) bLastPacket = true; else bLastPacket = false;
 
 
                                         //Read data into array
-                                        iStatus = oStream.Read(terms, 0, iToBeRead);
+                                        iStatus = oStream.Read(oBuff, 0, iToBeRead);
 
                                         if (iStatus != 0)
                                         {
                                             //Send bytes to server
-                                            iRes = oSrv.PutFileNew2(vsToken, vsTargetPath, sTempTarPath, terms, bLastPacket, iLeft, ref rsErr);
+                                            iRes = oSrv.PutFileNew2(vsToken, vsTargetPath, sTempTarPath, oBuff, bLastPacket, iLeft, ref rsErr);
                                             if (iRes == -1)
                                                 throw (new Exception(rsErr));
                                         }
@@ -704,7 +704,7 @@ namespace VelvaTro
                                         iBytesRead = iBytesRead + iStatus;
 
                                     }
-                                    terms = null;
+                                    oBuff = null;
                                     oStream.Close();
                                     iRet = 1;
                                 }
@@ -738,7 +738,7 @@ namespace VelvaTro
             sArray = null;
             oStream = null;
             oSrv = null;
-            terms = null;
+            oBuff = null;
             return iRet;
         }
 
@@ -758,7 +758,7 @@ namespace VelvaTro
             string sBoundary;
             string sMimeType = string.Empty;
             string sContentType = string.Empty;
-            Int64 sFileSize_Server = 0;
+            Int64 iFileSize_Server = 0;
             byte[] oBuff = null;
             WrenchServer oSrv = null;
             Uri uri = null;
@@ -767,7 +767,7 @@ namespace VelvaTro
             System.IO.Stream requestStream = null;
             System.Net.WebResponse httpResponse = null;
             System.IO.StreamReader reader = null;
-            System.IO.Stream szStrmResponseFeeder = null;
+            System.IO.Stream oResponseStream = null;
 
 
             try
@@ -813,15 +813,15 @@ namespace VelvaTro
 
                         //Get web response after uploading file
                         httpResponse = httpRequest.GetResponse();
-                        szStrmResponseFeeder = httpResponse.GetResponseStream();
-                        reader = new System.IO.StreamReader(szStrmResponseFeeder);
+                        oResponseStream = httpResponse.GetResponseStream();
+                        reader = new System.IO.StreamReader(oResponseStream);
 
                         // The response body overwrites rsErr, so on a later failure the message
                         // may carry text from the server.
                         rsErr = reader.ReadToEnd();
 
                         reader.Close();
-                        szStrmResponseFeeder.Close();
+                        oResponseStream.Close();
                         requestStream.Flush();
                         requestStream.Close();
                         fileStream.Close();
@@ -829,9 +829,9 @@ namespace VelvaTro
 
 
                         //Veriyfy file size with temporary export location
-                        if (oSrv.GetFileInfo(sExportFileLinkOnVaultServer, ref sMimeType, ref sContentType, ref sFileSize_Server, ref rsErr) == 1)
+                        if (oSrv.GetFileInfo(sExportFileLinkOnVaultServer, ref sMimeType, ref sContentType, ref iFileSize_Server, ref rsErr) == 1)
                         {
-                            if (sFileSize_Server == iFileLength)
+                            if (iFileSize_Server == iFileLength)
                             {
                                 //copy file to vault location
                                 if (oSrv.CloneFile(vsToken, sExportFileLinkOnVaultServer, vsTargetPath, ref rsErr) == 1)
@@ -897,7 +897,7 @@ namespace VelvaTro
                 httpRequest = null;
                 httpResponse = null;
                 reader = null;
-                szStrmResponseFeeder = null;
+                oResponseStream = null;
             }
 
         BackInFunc:
@@ -918,7 +918,7 @@ namespace VelvaTro
             int iChunkSize = 10000000;
             string sMimeType = string.Empty;
             string sContentType = string.Empty;
-            Int64 sFileSize_Server = 0;
+            Int64 iFileSize_Server = 0;
             WrenchServer oSrv = null;
             byte[] mybuff = new byte[1];
             FileInfo nfo = null;
@@ -949,10 +949,10 @@ namespace VelvaTro
                         }
 
                         //Verify local file
-                        if (oSrv.GetFileInfo(sValutPath, ref sMimeType, ref sContentType, ref sFileSize_Server, ref rsErr) == 1)
+                        if (oSrv.GetFileInfo(sValutPath, ref sMimeType, ref sContentType, ref iFileSize_Server, ref rsErr) == 1)
                         {
                             nfo = new FileInfo(rsLocalPath);
-                            if (nfo.Length == sFileSize_Server)
+                            if (nfo.Length == iFileSize_Server)
                                 iRet = 1;
                             else
                                 rsErr = "File seems to have damaged during transport. Operation failed";
@@ -989,10 +989,10 @@ namespace VelvaTro
             string sKillError = string.Empty;
             string sMimeType = string.Empty;
             string sContentType = string.Empty;
-            Int64 sFileSize_Server = 0;
+            Int64 iFileSize_Server = 0;
             string sFileCreatedLocation = string.Empty;
-            Stream szStrmResponseFeeder = null;
-            Stream requestStream = null;
+            Stream oResponseStream = null;
+            Stream oLocalFileStream = null;
             System.Net.WebRequest WB = null;
             System.Net.WebResponse httpResponse = null;
             WrenchServer oSrv = null;
@@ -1027,26 +1027,26 @@ namespace VelvaTro
                                     if (httpResponse != null)
                                     {
                                         //Get the stream associated with the response.
-                                        szStrmResponseFeeder = httpResponse.GetResponseStream();
-                                        requestStream = System.IO.File.Create(rsLocalPath);
+                                        oResponseStream = httpResponse.GetResponseStream();
+                                        oLocalFileStream = System.IO.File.Create(rsLocalPath);
 
                                         oBuff = new byte[miFileChunkSize];
-                                        while ((iCount = szStrmResponseFeeder.Read(oBuff, 0, oBuff.Length)) > 0)
+                                        while ((iCount = oResponseStream.Read(oBuff, 0, oBuff.Length)) > 0)
                                         {
-                                            requestStream.Write(oBuff, 0, iCount);
+                                            oLocalFileStream.Write(oBuff, 0, iCount);
                                         }
 
-                                        if (requestStream != null)
+                                        if (oLocalFileStream != null)
                                         {
-                                            requestStream.Flush();
-                                            requestStream.Close();
+                                            oLocalFileStream.Flush();
+                                            oLocalFileStream.Close();
                                         }
 
                                         //Verify local file
-                                        if (oSrv.GetFileInfo(sValutPath, ref sMimeType, ref sContentType, ref sFileSize_Server, ref rsErr) == 1)
+                                        if (oSrv.GetFileInfo(sValutPath, ref sMimeType, ref sContentType, ref iFileSize_Server, ref rsErr) == 1)
                                         {
                                             nfo = new FileInfo(rsLocalPath);
-                                            if (nfo.Length == sFileSize_Server)
+                                            if (nfo.Length == iFileSize_Server)
                                                 iRet = 1;
                                             else
                                                 rsErr = "File seems to have damaged during transport. Operation failed";
@@ -1091,21 +1091,21 @@ namespace VelvaTro
                     }
 
                     //dispose the server stream
-                    if (requestStream != null)
-                        requestStream.Close();
+                    if (oLocalFileStream != null)
+                        oLocalFileStream.Close();
 
                     if (httpResponse != null)
                         httpResponse.Close();
 
-                    if (szStrmResponseFeeder != null)
-                        szStrmResponseFeeder.Close();
+                    if (oResponseStream != null)
+                        oResponseStream.Close();
                 }
                 catch (Exception exFnlBlk)
                 {
 
                 }
-                szStrmResponseFeeder = null;
-                requestStream = null;
+                oResponseStream = null;
+                oLocalFileStream = null;
                 WB = null;
                 httpResponse = null;
                 oBuff = null;
@@ -1122,27 +1122,27 @@ namespace VelvaTro
         private int GetTempFilePath(ref string rsTempFilePath, ref string rsErr)
         {
             int iRet = -1;
-            string sResult = string.Empty;
+            string sTempFolder = string.Empty;
             string sFilePath = string.Empty;
 
             try
             {
                 //Retrive path to Scheduler main directory
-                sResult = GetServiceInstalledPath();
+                sTempFolder = GetServiceInstalledPath();
 
                 //Based on scheduler path => construct scheduler temp folder path
-                sResult = Path.Combine(sResult, "SchedulerTEMP");
+                sTempFolder = Path.Combine(sTempFolder, "SchedulerTEMP");
 
                 //Validate temp folder
-                if (!Directory.Exists(sResult))
-                    Directory.CreateDirectory(sResult);
+                if (!Directory.Exists(sTempFolder))
+                    Directory.CreateDirectory(sTempFolder);
 
                 //construct temporary file name
                 for (int i = 0; i < 50; i++)
                 {
                     // Because of GetRandomFileName, a collision is rare, and the loop normally
                     // stops on the first try.
-                    sFilePath = Path.Combine(sResult, "T_" + i.ToString().Trim() + "_" + DateTime.Now.ToString("yy_MMM_dd_hhmmssfff_") + Path.GetRandomFileName());
+                    sFilePath = Path.Combine(sTempFolder, "T_" + i.ToString().Trim() + "_" + DateTime.Now.ToString("yy_MMM_dd_hhmmssfff_") + Path.GetRandomFileName());
 
                     //verify for existence of file with same name
                     if (File.Exists(sFilePath))
@@ -1188,7 +1188,7 @@ namespace VelvaTro
             try
             {
                 //set default
-                miFileTransportMode = 1;
+                miFileTransportMode = (int)TransportModeFiles.ChunkBased;
 
                 //from primary datatable
                 sArray[0] = "*,SELECT FILE_CHUNK_SIZE FROM SYS_CONFIG";
@@ -1227,18 +1227,18 @@ namespace VelvaTro
                 oSatelliteServer.Url = vsServerURL;
 
                 //Set proxy
-                string sProxyPath = GetConfigFileValue(msApplication, "Proxy URL", true);
+                string sProxyPath = GetConfigFileValue(msApplication, ConfigFileFields.ProxyURL, true);
                 if (!sProxyPath.Trim().Equals(string.Empty))
                 {
-                    string sProxyUserName = GetConfigFileValue(msApplication, "Proxy User Name", true);
-                    string sProxyPassword = GetConfigFileValue(msApplication, "Proxy Password", true);
+                    string sProxyUserName = GetConfigFileValue(msApplication, ConfigFileFields.ProxyUserName, true);
+                    string sProxyPassword = GetConfigFileValue(msApplication, ConfigFileFields.ProxyPassword, true);
 
                     NetworkCredential proxyCredential = new NetworkCredential(sProxyUserName, sProxyPassword);
                     // The second argument is true, so local addresses bypass the proxy.
                     WebProxy webProxy = new WebProxy(sProxyPath, true);
-                    webProxy.Credentials = (ICredentials)proxyCredential;
+                    webProxy.Credentials = proxyCredential;
 
-                    oSatelliteServer.Proxy = (IWebProxy)webProxy;
+                    oSatelliteServer.Proxy = webProxy;
                 }
                 iRet = 1;
             }
