@@ -32,7 +32,7 @@ namespace VelvaTro
             int[] nStatus = new int[1];
             List<int> lstWSID = new List<int>();
 
-            DataSet dsWrenchConfig = null;
+            DataSet dsSecurityQueue = null;
             DataSet dsNativeServerInfo = null;
             DataSet dsLogInDetails = null;
             DataSet dsFinalInfoSecurity = null;
@@ -41,7 +41,7 @@ namespace VelvaTro
             DataSet dsVault = null;
             DataRow[] DRows = null;
             DataRow dr = null;
-            int nDocID = -1;
+            int nObjectID = -1;
             int nObject_type = -1;
             int nOperationId = -1;
             int nNativeServerID = -1;
@@ -52,19 +52,19 @@ namespace VelvaTro
             int iReturn = -1;
             try
             {
-                dsWrenchConfig = new DataSet();
+                dsSecurityQueue = new DataSet();
                 //to get list of object , which requires applying windows security
                 sCommand = new string[1];
                 // Every command passed to GetData here carries the "*," prefix ahead of the
                 // SELECT. Only queue rows with STATUS 0 are read, and SYS_CONFIG limits them to
                 // servers listed as native there.
                 sCommand[0] = "*,SELECT WDS.WS_ID,WDS.OBJECT_ID,WDS.OBJECT_TYPE,WDSS.SERVER_ID,WDS.OPERATION_ID,                                        WDS.ORDER_ID,WDS.LOGIN_ID                                         FROM WRENCH_DRIVE_AFFECTIVITY WDS                                        INNER JOIN WRENCH_DRIVE_AFFECTIVITY_STATUS WDSS ON WDS.WS_ID = WDSS.WS_ID                                         INNER JOIN SYS_CONFIG SC ON SC.NATIVE_SERVER_ID = WDSS.SERVER_ID                                         WHERE WDSS.STATUS= 0";
-                iReturn = GetData(sCommand, ref dsWrenchConfig, ref sErr);
+                iReturn = GetData(sCommand, ref dsSecurityQueue, ref sErr);
                 var oGateway = new Nucleus_GateWay();
                 int nServerID = oGateway.GetNativeServerID();
                 if (iReturn == 1 && nServerID > 0)
                 {
-                    if (dsWrenchConfig != null && dsWrenchConfig.Tables.Count > 0 && dsWrenchConfig.Tables[0].Rows.Count > 0)
+                    if (dsSecurityQueue != null && dsSecurityQueue.Tables.Count > 0 && dsSecurityQueue.Tables[0].Rows.Count > 0)
                     {
                         dsNativeServerInfo = new DataSet();
                         sCommand = new string[1];
@@ -86,12 +86,12 @@ namespace VelvaTro
                                 sWrenchDriveNetworkPath = dsNativeServerInfo.Tables[0].Rows[0]["WRENCH_DRIVE_SHARED_PATH"].ToString();
                                 // Only queue rows for this machine's native server are processed,
                                 // even though the query can return rows for other servers.
-                                DRows = dsWrenchConfig.Tables[0].Select("SERVER_ID = " + nServerID.ToString());
+                                DRows = dsSecurityQueue.Tables[0].Select("SERVER_ID = " + nServerID.ToString());
                                 if (DRows.Length > 0)
                                 {
                                     for (int i = 0; i < DRows.Length; i++)
                                     {
-                                        int.TryParse(DRows[i]["OBJECT_ID"].ToString(), out nDocID);
+                                        int.TryParse(DRows[i]["OBJECT_ID"].ToString(), out nObjectID);
                                         int.TryParse(DRows[i]["OBJECT_TYPE"].ToString(), out nObject_type);
                                         int.TryParse(DRows[i]["OPERATION_ID"].ToString(), out nOperationId);
                                         int.TryParse(DRows[i]["LOGIN_ID"].ToString(), out nLoginID);
@@ -102,7 +102,7 @@ namespace VelvaTro
                                         lstWSID.Add(nWS_ID);
                                         // Single quotes are doubled because the domain name is
                                         // placed inside a quoted SQL literal below.
-                                        sDomainName = Environment.UserDomainName.ToString().Replace("'", "''");
+                                        sDomainName = Environment.UserDomainName.Replace("'", "''");
                                         // Document rows (type 0) need no Windows user. Every other
                                         // type is skipped when the login has no Windows account
                                         // for this domain.
@@ -142,7 +142,7 @@ namespace VelvaTro
                                                                                 INNER JOIN WRENCH_DRIVE_PATH_LOG WDPL ON WDPL.ORDER_ID = ORES.ORDER_ID
                                                                                 WHERE ISNULL(WDPL.ORDER_ID,0) > 0 AND ORES.ORDER_ID = {0} AND UM.LOGIN_ID = {1}
                                                                                 AND ISNULL(WDPL.FOLDER_PATH,'') <> '' AND UAD.DOMAIN_MACID = '{2}'"
-                                                                                , nDocID, nLoginID, sDomainName,nWS_ID,nServerID);
+                                                                                , nObjectID, nLoginID, sDomainName,nWS_ID,nServerID);
                                                 iReturn = GetData(sCommand, ref dsFinalInfoSecurity, ref sErr);
                                                 if (dsFinalInfoSecurity == null || dsFinalInfoSecurity.Tables.Count < 1 || dsFinalInfoSecurity.Tables[0].Rows.Count < 1)
                                                     continue;
@@ -154,7 +154,7 @@ namespace VelvaTro
                                                                                 INNER JOIN USER_AUTHENTICATION_DETAILS UAD ON UM.LOGIN_NAME = UAD.LOGIN_NAME
                                                                                 CROSS JOIN WRENCH_DRIVE_PATH_STATIC WDPS 
                                                                                 WHERE ISNULL(WDPS.ORDER_ID,0) > 0 AND UM.LOGIN_ID = {1}
-                                                                                AND ISNULL(WDPS.STATIC_PATH,'') <> '' AND UAD.DOMAIN_MACID = '{2}'", nDocID, nLoginID, sDomainName,nWS_ID,nServerID);
+                                                                                AND ISNULL(WDPS.STATIC_PATH,'') <> '' AND UAD.DOMAIN_MACID = '{2}'", nObjectID, nLoginID, sDomainName,nWS_ID,nServerID);
                                                 iReturn = GetData(sCommand, ref dsFinalInfoSecurity, ref sErr);
                                                 if (dsFinalInfoSecurity == null || dsFinalInfoSecurity.Tables.Count < 1 || dsFinalInfoSecurity.Tables[0].Rows.Count < 1)
                                                     continue;
@@ -165,7 +165,7 @@ namespace VelvaTro
                                             dsVault = new DataSet();
                                             sCommand = new string[1];
                                             sCommand[0] = string.Format(@"*,SELECT FI.FILE_ID,FI.VAULT_PATH,FI.VAULT_TYPE,FI.SOURCE_LOCATION FROM DOC_INFO DI
-                                                                        INNER JOIN FILE_INDEX FI ON FI.FILE_ID = DI.FILE_ID	WHERE DI.IDOC_ID ={0}", nDocID);
+                                                                        INNER JOIN FILE_INDEX FI ON FI.FILE_ID = DI.FILE_ID	WHERE DI.IDOC_ID ={0}", nObjectID);
                                             iReturn = GetData(sCommand, ref dsVault, ref sErr);
 
                                             if (dsVault != null && dsVault.Tables.Count > 0 && dsVault.Tables[0].Rows.Count > 0)
@@ -276,7 +276,7 @@ namespace VelvaTro
                                                                             INNER JOIN SEC_GENEALOGY_USER SG ON SG.LOGIN_NAME = UM.LOGIN_NAME
                                                                             INNER JOIN WRENCH_DRIVE_PATH_LOG WDPL ON SG.GENO_KEY = WDPL.GENO_KEY
                                                                             WHERE UM.LOGIN_ID = {0} AND ISNULL(WDPL.FOLDER_PATH,'') <> '' AND UAD.DOMAIN_MACID = '{1}'
-                                                                            AND SG.GENO_KEY = {2} AND SG.CAN_VIEW_WORK_IN_PROGRESS = 1", nLoginID, sDomainName, nDocID,nWS_ID,nServerID);
+                                                                            AND SG.GENO_KEY = {2} AND SG.CAN_VIEW_WORK_IN_PROGRESS = 1", nLoginID, sDomainName, nObjectID,nWS_ID,nServerID);
                                                 iReturn = GetData(sCommand, ref dsFinalInfoSecurity, ref sErr);
                                                 if (dsFinalInfoSecurity == null || dsFinalInfoSecurity.Tables.Count < 1 || dsFinalInfoSecurity.Tables[0].Rows.Count < 1)
                                                     continue;
@@ -299,7 +299,7 @@ namespace VelvaTro
                                                                             INNER JOIN SEC_GENEALOGY_USER SG ON SG.LOGIN_NAME = UM.LOGIN_NAME
                                                                             INNER JOIN WRENCH_DRIVE_PATH_LOG WDPL ON SG.GENO_KEY = WDPL.GENO_KEY
                                                                             WHERE UM.LOGIN_ID = {0} AND ISNULL(WDPL.FOLDER_PATH,'') <> '' AND UAD.DOMAIN_MACID = '{1}' 
-                                                                            AND SG.GENO_KEY = {2} AND SG.CAN_VIEW_WORK_IN_PROGRESS <> 1 ", nLoginID, sDomainName, nDocID,nWS_ID,nServerID);
+                                                                            AND SG.GENO_KEY = {2} AND SG.CAN_VIEW_WORK_IN_PROGRESS <> 1 ", nLoginID, sDomainName, nObjectID,nWS_ID,nServerID);
                                                 iReturn = GetData(sCommand, ref dsFinalInfoSecurity, ref sErr);
                                                 if (dsFinalInfoSecurity == null || dsFinalInfoSecurity.Tables.Count < 1 || dsFinalInfoSecurity.Tables[0].Rows.Count < 1)
                                                     continue;
@@ -442,7 +442,7 @@ namespace VelvaTro
             string sOdsXmlPath = string.Empty;
             string sPathToWrite = string.Empty;
 
-            DataSet dsVault = null;
+            DataSet dsOdsXml = null;
             DataSet dsNativeServer = null;
             DataSet dsCheckOut = null;
             DataSet dsServerObjects = null;
@@ -453,7 +453,7 @@ namespace VelvaTro
             string[] sSQLs = null;
             int nNativeServerID = -1;
             int nServerID = -1;
-            int nCheckOutXml = -1;
+            int nDocDirty = -1;
             int iReturn = -1;
 
             try
@@ -466,11 +466,11 @@ namespace VelvaTro
                 iReturn = GetData(sCommand, ref dsServerObjects, ref sErr);
                 if (dsServerObjects != null && dsServerObjects.Tables.Count > 0 && dsServerObjects.Tables[0].Rows.Count > 0)
                 {
-                    int.TryParse(dsServerObjects.Tables[0].Rows[0]["DOC_DIRTY"].ToString(), out nCheckOutXml);
+                    int.TryParse(dsServerObjects.Tables[0].Rows[0]["DOC_DIRTY"].ToString(), out nDocDirty);
                 }
                 // The XML is rebuilt only while this server's DOC_DIRTY is 1. A missing row leaves
                 // the value at -1, so nothing is written.
-                if (nCheckOutXml == 1)
+                if (nDocDirty == 1)
                 {
                     dsNativeServer = new DataSet();
                     sCommand = new string[1];
@@ -526,19 +526,19 @@ namespace VelvaTro
                         }
                         dsCheckOut.AcceptChanges();
                     }
-                    dsVault = CreateDataSetForOdsXml();
+                    dsOdsXml = CreateDataSetForOdsXml();
                     for (int i = 0; i < dsCheckOut.Tables[0].Rows.Count; i++)
                     {
-                        dr = dsVault.Tables[0].NewRow();
+                        dr = dsOdsXml.Tables[0].NewRow();
                         dr["ISCHECKOUT"] = 1;
                         dr["CHECKOUTBY"] = dsCheckOut.Tables[0].Rows[i]["COUT_BY"];
                         dr["CHECKOUTON"] = dsCheckOut.Tables[0].Rows[i]["COUT_ON"];
                         dr["PATH"] = dsCheckOut.Tables[0].Rows[i]["VAULT_PATH"];
                         dr["IDOC_ID"] = dsCheckOut.Tables[0].Rows[i]["IDOC_ID"];
-                        dsVault.Tables[0].Rows.Add(dr);
+                        dsOdsXml.Tables[0].Rows.Add(dr);
                     }
 
-                    dsVault.AcceptChanges();
+                    dsOdsXml.AcceptChanges();
                     DRows = dsNativeServer.Tables[0].Select("SERVER_ID = " + nNativeServerID.ToString());
                     if (DRows.Length > 0)
                     {
@@ -555,7 +555,7 @@ namespace VelvaTro
                     sPathToWrite = System.IO.Path.Combine(sOdsXmlPath, "Checkout.xml");
                     // WriteXml replaces any earlier Checkout.xml, so the file always reflects only
                     // the current checkouts.
-                    dsVault.WriteXml(sPathToWrite);
+                    dsOdsXml.WriteXml(sPathToWrite);
                     
                     nStatus = new int[1];
                     sSQLs = new string[1];
@@ -589,7 +589,7 @@ namespace VelvaTro
                 sWindowsUserName = string.Empty;
                 sActualFilePath = string.Empty;
                 sDomainName = string.Empty;
-                dsVault = null;
+                dsOdsXml = null;
                 dsNativeServer = null;
                 dsCheckOut = null;
                 dsServerObjects = null;
@@ -652,13 +652,11 @@ namespace VelvaTro
         public int ExecuteSQL(string[] vsSqls, ref int[] rsStatus, ref string rsErr)
         {
             int iReturn = -1;
-            int i = 0;
-            i = vsSqls.Length;
             string[] sSqlOUT = new string[1];
             rsErr = "";
             // An empty command array is rejected before reaching oTools, with an error message
             // set.
-            if (i == 0)
+            if (vsSqls.Length == 0)
             {
                 rsErr = "No SQL Specified!";
                 return iReturn;
