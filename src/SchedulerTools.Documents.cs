@@ -365,9 +365,9 @@ namespace VelvaTro
         {
             string[] ssSQLSource = new string[1];
             DataSet rsDs = new DataSet();
-            DataSet rsSpecialCharsDs = new DataSet();
+            DataSet oDsGenerateNumber = new DataSet();
             DataSet rsTemplateDs = new DataSet();
-            DataRow rsNuacDataRow = null;
+            DataRow oDrGenerateInput = null;
             string sDocumentNoPrefix = string.Empty;
             int iRetVal = -1;
             int iDocNumTmplID = -1;
@@ -375,14 +375,14 @@ namespace VelvaTro
             try
             {
                 ssSQLSource[0] = "*,SELECT DOC_NUM_TMPL_ID FROM DP_LEVEL_DOC WHERE GENO_KEY = " + iGenokey.ToString();
-                iRetVal = GetData(ssSQLSource, ref rsSpecialCharsDs, ref rsErr);
+                iRetVal = GetData(ssSQLSource, ref oDsGenerateNumber, ref rsErr);
                 if (iRetVal != -1)
                 {
-                    if (rsSpecialCharsDs != null && rsSpecialCharsDs.Tables.Count > 0 && rsSpecialCharsDs.Tables[0].Rows.Count > 0)
+                    if (oDsGenerateNumber != null && oDsGenerateNumber.Tables.Count > 0 && oDsGenerateNumber.Tables[0].Rows.Count > 0)
                     {
                         // A missing or non-numeric template id parses to 0, which skips template
                         // numbering.
-                        int.TryParse(rsSpecialCharsDs.Tables[0].Rows[0]["DOC_NUM_TMPL_ID"].ToString(), out iDocNumTmplID);
+                        int.TryParse(oDsGenerateNumber.Tables[0].Rows[0]["DOC_NUM_TMPL_ID"].ToString(), out iDocNumTmplID);
                     }
                 }
 
@@ -418,24 +418,24 @@ namespace VelvaTro
                         rsTemplateDs.Tables[0].AcceptChanges();
 
                         Nucleus_GateWay oNucl = new Nucleus_GateWay();
-                        rsSpecialCharsDs = new DataSet();
+                        oDsGenerateNumber = new DataSet();
                         // The generator supplies an empty schema with the INPUT_MAIN and
                         // INPUT_BLOCK_DETAILS tables. PROCESS_ID 1 ties the main row to its block
                         // rows.
-                        iRetVal = oNucl.GetSchemaGenerateNumber(ref rsSpecialCharsDs, ref rsErr);
-                        if (rsSpecialCharsDs != null && rsSpecialCharsDs.Tables.Count > 0)
+                        iRetVal = oNucl.GetSchemaGenerateNumber(ref oDsGenerateNumber, ref rsErr);
+                        if (oDsGenerateNumber != null && oDsGenerateNumber.Tables.Count > 0)
                         {
-                            rsNuacDataRow = rsSpecialCharsDs.Tables["INPUT_MAIN"].NewRow();
-                            rsNuacDataRow["PROCESS_ID"] = 1;
-                            rsNuacDataRow["TEMPLATE_ID"] = iDocNumTmplID;
-                            rsSpecialCharsDs.Tables["INPUT_MAIN"].Rows.Add(rsNuacDataRow);
-                            rsSpecialCharsDs.AcceptChanges();
+                            oDrGenerateInput = oDsGenerateNumber.Tables["INPUT_MAIN"].NewRow();
+                            oDrGenerateInput["PROCESS_ID"] = 1;
+                            oDrGenerateInput["TEMPLATE_ID"] = iDocNumTmplID;
+                            oDsGenerateNumber.Tables["INPUT_MAIN"].Rows.Add(oDrGenerateInput);
+                            oDsGenerateNumber.AcceptChanges();
 
                             for (int i = 0; i < rsTemplateDs.Tables[0].Rows.Count; i++)
                             {
-                                rsNuacDataRow = rsSpecialCharsDs.Tables["INPUT_BLOCK_DETAILS"].NewRow();
-                                rsNuacDataRow["PROCESS_ID"] = 1;
-                                rsNuacDataRow["BLOCK_ID"] = Convert.ToInt32(rsTemplateDs.Tables[0].Rows[i]["BLOCK_ID"].ToString());
+                                oDrGenerateInput = oDsGenerateNumber.Tables["INPUT_BLOCK_DETAILS"].NewRow();
+                                oDrGenerateInput["PROCESS_ID"] = 1;
+                                oDrGenerateInput["BLOCK_ID"] = Convert.ToInt32(rsTemplateDs.Tables[0].Rows[i]["BLOCK_ID"].ToString());
 
                                 try
                                 {
@@ -445,27 +445,27 @@ namespace VelvaTro
                                     // left unset because of the empty catch.
                                     if (rsTemplateDs.Tables[0].Rows[i]["BLOCK_TYPE"].ToString().ToUpper() == "DATE" && rsTemplateDs.Tables[0].Rows[i]["BLK_NEW_VALUE"].ToString().Trim().Length > 0)
                                     {
-                                        rsNuacDataRow["BLOCK_VALUE"] = Convert.ToDateTime(rsTemplateDs.Tables[0].Rows[i]["BLK_NEW_VALUE"].ToString()).ToString("yyyy/MMM/dd HH:mm:ss", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
+                                        oDrGenerateInput["BLOCK_VALUE"] = Convert.ToDateTime(rsTemplateDs.Tables[0].Rows[i]["BLK_NEW_VALUE"].ToString()).ToString("yyyy/MMM/dd HH:mm:ss", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
                                     }
                                     else
                                     {
-                                        rsNuacDataRow["BLOCK_VALUE"] = rsTemplateDs.Tables[0].Rows[i]["BLK_NEW_VALUE"].ToString();
+                                        oDrGenerateInput["BLOCK_VALUE"] = rsTemplateDs.Tables[0].Rows[i]["BLK_NEW_VALUE"].ToString();
                                     }
                                 }
                                 catch { }
 
-                                rsSpecialCharsDs.Tables["INPUT_BLOCK_DETAILS"].Rows.Add(rsNuacDataRow);
-                                rsSpecialCharsDs.AcceptChanges();
+                                oDsGenerateNumber.Tables["INPUT_BLOCK_DETAILS"].Rows.Add(oDrGenerateInput);
+                                oDsGenerateNumber.AcceptChanges();
                             }
 
-                            iRetVal = oNucl.GenerateNumber(ref rsSpecialCharsDs, ref rsErr);
+                            iRetVal = oNucl.GenerateNumber(ref oDsGenerateNumber, ref rsErr);
                             if (iRetVal == 1)
                             {
                                 // GEN_NO is read only if the generator added that column.
                                 // Otherwise rsDocRefNo stays empty and the fallback below runs.
-                                if (rsSpecialCharsDs.Tables["INPUT_MAIN"].Columns.Contains("GEN_NO"))
+                                if (oDsGenerateNumber.Tables["INPUT_MAIN"].Columns.Contains("GEN_NO"))
                                 {
-                                    rsDocRefNo = rsSpecialCharsDs.Tables["INPUT_MAIN"].Rows[0]["GEN_NO"].ToString();
+                                    rsDocRefNo = oDsGenerateNumber.Tables["INPUT_MAIN"].Rows[0]["GEN_NO"].ToString();
                                 }
 
                             }
@@ -521,7 +521,7 @@ namespace VelvaTro
                             {
                                 // MAX returns NULL when no DOC_NO has the prefix, so numbering
                                 // starts at 1.
-                                rsDocRefNo = sDocumentNoPrefix + 1.ToString();
+                                rsDocRefNo = sDocumentNoPrefix + "1";
                             }
                         }
                         else
@@ -607,7 +607,7 @@ namespace VelvaTro
             try
             {
 
-                string sSql = string.Empty;
+                string sExecErr = string.Empty;
                 string[] ssSQLSource = new string[1]; int[] riAffectedCount = new int[1];
 
                 ssSQLSource[0] = "UPDATE DOC_INFO SET ASSOCIATION_STATUS = (SELECT STATUS FROM (SELECT IDOC_ID, REVISION_NO, SC + AC + MC + CC + SQ + CCC STATUS FROM (SELECT IDOC_ID, REVISION_NO, " +
@@ -620,10 +620,10 @@ namespace VelvaTro
                     "(SELECT COUNT(*) FROM DOC_INFO_ASSO WHERE LINK_OBJECT_ID = DOC_INFO.IDOC_ID  AND LINK_OBJECT_REV_NO = DOC_INFO.REVISION_NO AND ASSOCIATION_TYPE = 10)SQUADCHECK_COUNT, " +
                     "(SELECT COUNT(*) FROM DOC_INFO_ASSO WHERE LINK_OBJECT_ID = DOC_INFO.IDOC_ID  AND LINK_OBJECT_REV_NO = DOC_INFO.REVISION_NO AND ASSOCIATION_TYPE = 11)CLIENT_COMMENTS_COUNT FROM DOC_INFO) DOC_STATUS) DOC_STATUS_01 ) DOC_STATUS_02 " +
                     "WHERE DOC_INFO.IDOC_ID = DOC_STATUS_02.IDOC_ID AND DOC_INFO.REVISION_NO = DOC_STATUS_02.REVISION_NO) WHERE DOC_INFO.IDOC_ID = " + iDocID.ToString() + " AND DOC_INFO.REVISION_NO = " + iRevisionNo.ToString();
-                // The error text from ExecuteSQL is collected in sSql and rethrown, so it reaches
+                // The error text from ExecuteSQL is collected in sExecErr and rethrown, so it reaches
                 // rsErr through the catch.
-                if (ExecuteSQL(ssSQLSource, ref riAffectedCount, ref sSql) < 1)
-                    throw (new Exception(sSql));
+                if (ExecuteSQL(ssSQLSource, ref riAffectedCount, ref sExecErr) < 1)
+                    throw (new Exception(sExecErr));
 
 
 

@@ -339,7 +339,7 @@ namespace VelvaTro
             int iWbsId = 0;
             int iTaskId = 0;
             int iNofdays = 0;
-            Nucleus_GateWay oNubois = null;
+            Nucleus_GateWay oNucleus_GateWay = null;
             string sUserMessage = string.Empty;
             DataSet oDsBUS_IN = new DataSet();
             DataRow oDr;
@@ -384,13 +384,13 @@ namespace VelvaTro
                                             continue;
                                         }
 
-                                        oNubois = new Nucleus_GateWay(arrDr_SCHBY[0]["AUTO_SCHEDULED_BY"].ToString());
+                                        oNucleus_GateWay = new Nucleus_GateWay(arrDr_SCHBY[0]["AUTO_SCHEDULED_BY"].ToString());
                                         oDsBUS_IN = new DataSet();
 
                                         // If the schema request fails, the whole method returns -1
                                         // at once. Groups not yet processed are skipped, and rsErr
                                         // is not updated for this failure.
-                                        iRetVal = oNubois.GetSchemaTaskScheduleAndStartWorkflow(ref oDsBUS_IN, ref sUserMessage);
+                                        iRetVal = oNucleus_GateWay.GetSchemaTaskScheduleAndStartWorkflow(ref oDsBUS_IN, ref sUserMessage);
                                         if (iRetVal != 1)
                                             return -1;
                                         // PROCESS_ID numbering restarts at 1 for each user group.
@@ -442,7 +442,7 @@ namespace VelvaTro
 
                                             // A failed submission is added to rsErr and the loop
                                             // moves on to the next group.
-                                            if (oNubois.TaskScheduleAndStartWorkflow(ref oDsBUS_IN, ref sUserMessage) != 1)
+                                            if (oNucleus_GateWay.TaskScheduleAndStartWorkflow(ref oDsBUS_IN, ref sUserMessage) != 1)
                                             {
                                                 rsErr += sUserMessage + "\n";
                                                 sErr = string.Empty;
@@ -494,7 +494,7 @@ namespace VelvaTro
             int iServerId = -1;
             int iFileId = -1;
             int iIndexFileId = -1;
-            int nBzlCnt = 0;
+            int nLastSlashPos = 0;
             int[] iRetUpdVal = new int[1];
 
             try
@@ -554,10 +554,10 @@ namespace VelvaTro
                                     continue;
                                 }
 
-                                // The path must contain a backslash; otherwise nBzlCnt is -1 and
+                                // The path must contain a backslash; otherwise nLastSlashPos is -1 and
                                 // Substring throws, which ends the whole run.
-                                nBzlCnt = sVaultPath.LastIndexOf("\\");
-                                sFolderPath = sVaultPath.Substring(0, nBzlCnt);
+                                nLastSlashPos = sVaultPath.LastIndexOf("\\");
+                                sFolderPath = sVaultPath.Substring(0, nLastSlashPos);
 
                                 //Verify directory
                                 if (System.IO.Directory.Exists(sFolderPath))

@@ -75,21 +75,21 @@ namespace VelvaTro
                     bool bMarkedProcessing = false;
                     try
                     {
-                        String Replicated_Status = string.Empty;
+                        String sReplicationErr = string.Empty;
                         iFileID = Convert.ToInt32(oRow["FILE_ID"].ToString());
                         int iOriginalServerID = Convert.ToInt32(oRow["ORIGINAL_SERVER_ID"].ToString());
                         iTargetServerID = Convert.ToInt32(oRow["TARGET_SERVER_ID"].ToString());
 
                         // If the FILE_REPLICA lookup fails or finds no row, the status stays at
                         // Raised, so the request is still processed.
-                        getReplicationStatus(iFileID, iTargetServerID, ref iStatus, ref Replicated_Status);
+                        getReplicationStatus(iFileID, iTargetServerID, ref iStatus, ref sReplicationErr);
 
                         // replication already processed, no need to process again
                         if ((iStatus == (int)ReplicationStatus.Processing) || (iStatus == (int)ReplicationStatus.Processed))
                             continue;
 
                         // status to "Processing"
-                        UpdateReplicationStatus(iFileID, iTargetServerID, (int)ReplicationStatus.Processing, ref Replicated_Status);
+                        UpdateReplicationStatus(iFileID, iTargetServerID, (int)ReplicationStatus.Processing, ref sReplicationErr);
                         bMarkedProcessing = true;
 
                         String sOriginalServerURL = oRow["ORIGINAL_SERVER_URL"].ToString().Trim();
@@ -106,7 +106,7 @@ namespace VelvaTro
                             iStatusInfo = (int)ReplicationStatus.Failed;
                             sRemarks = "Replication Failed";
                             sLogData = sLogData + sErrInfo + Environment.NewLine;
-                            UpdateReplicationStatus(iFileID, iTargetServerID, iStatusInfo, ref Replicated_Status);
+                            UpdateReplicationStatus(iFileID, iTargetServerID, iStatusInfo, ref sReplicationErr);
                             // move on next replication request.
                             continue;
                         }
@@ -239,7 +239,7 @@ namespace VelvaTro
             int iServerType = -1;
             string sVaultPath = string.Empty;
             string sServerURL = string.Empty;
-            string sTemp = string.Empty;
+            string sRowErr = string.Empty;
             try
             {
                 // Selects delete requests for the local server and for its child servers of
@@ -263,7 +263,7 @@ namespace VelvaTro
                         // set to 0, not to the value from the previous row.
                         iServerID = -1;
                         sVaultPath = String.Empty;
-                        sServerURL = String.Empty; sTemp = String.Empty;
+                        sServerURL = String.Empty; sRowErr = String.Empty;
 
                         sServerURL = oDataSet.Tables[0].Rows[iIndex]["SERVER_URL"].ToString();
                         Int32.TryParse(oDataSet.Tables[0].Rows[iIndex]["SERVER_ID"].ToString(), out iServerID);
@@ -274,9 +274,9 @@ namespace VelvaTro
                         // If the vault path is empty, no file is deleted, but the request row is
                         // still removed.
                         if (sVaultPath.Length > 0)
-                            if (DeleteFile(iServerID, iServerType, sServerURL, sVaultPath, ref sTemp) < 1)
+                            if (DeleteFile(iServerID, iServerType, sServerURL, sVaultPath, ref sRowErr) < 1)
                             {
-                                sLogData = sLogData + sTemp + Environment.NewLine;
+                                sLogData = sLogData + sRowErr + Environment.NewLine;
                                 // If the delete fails, the request row is kept so that a later run
                                 // can try again.
                                 continue;
@@ -286,9 +286,9 @@ namespace VelvaTro
                         // file path to delete.
                         saSQL[0] = "DELETE FROM FILE_REPLICA_DEL_REQUEST WHERE FILE_ID = " + iFileID.ToString() + " AND SERVER_ID = " + iServerID.ToString();
 
-                        if (ExecuteSQL(saSQL, ref iaEffected, ref sTemp) < 1)
+                        if (ExecuteSQL(saSQL, ref iaEffected, ref sRowErr) < 1)
                         {
-                            sLogData = sLogData + sTemp + Environment.NewLine;
+                            sLogData = sLogData + sRowErr + Environment.NewLine;
                             continue;
                         }
                     }
@@ -309,7 +309,7 @@ namespace VelvaTro
             }
             finally
             {
-                oNucleus_GateWay = null; saSQL = null; oDataSet = null; sVaultPath = String.Empty; sTemp = String.Empty; sServerURL = String.Empty;
+                oNucleus_GateWay = null; saSQL = null; oDataSet = null; sVaultPath = String.Empty; sRowErr = String.Empty; sServerURL = String.Empty;
             }
         }
 

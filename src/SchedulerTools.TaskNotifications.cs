@@ -21,13 +21,13 @@ namespace VelvaTro
         private void AddAttachmentsAsAssociated(int iDocID, int iRevNo, DataRow[] oDrC)
         {
             string sErr = string.Empty;
-            string sMessage = string.Empty;
+            string sFileName = string.Empty;
             DataSet oAssoDS = null;
             DataSet oAssoDSC = new DataSet();
             Nucleus_GateWay oNucleus_GateWay;
             DataSet oInputDS = new DataSet();
             DataRow oDR = null;
-            string sAllXMLs = string.Empty;
+            string sGatewayErr = string.Empty;
             int iProcessRowsCount = 0;
             int i = -1;
             int j = 0;
@@ -40,9 +40,9 @@ namespace VelvaTro
 
                 oNucleus_GateWay = new Nucleus_GateWay();
 
-                if (oNucleus_GateWay.GetSchemaAddAssoDocument(ref oInputDS, ref sAllXMLs) != (int)Result.Success)
+                if (oNucleus_GateWay.GetSchemaAddAssoDocument(ref oInputDS, ref sGatewayErr) != (int)Result.Success)
                 {
-                    throw new Exception(sAllXMLs);
+                    throw new Exception(sGatewayErr);
                 }
 
                 // Each attachment gets its own INPUT_MAIN row, all naming the same document and
@@ -52,7 +52,7 @@ namespace VelvaTro
                 {
                     j = 0;
                     sSource = string.Empty;
-                    sMessage = string.Empty;
+                    sFileName = string.Empty;
 
                     iProcessRowsCount += 1;
 
@@ -78,21 +78,21 @@ namespace VelvaTro
                     oDR["PROCESS_ID"] = iProcessRowsCount;
                     oDR["ASSO_TYPE"] = 6;
                     oDR["SOURCE_LOCATION"] = oRow["AttachmentFilePath"].ToString();
-                    sMessage = oRow["FileName"].ToString();
+                    sFileName = oRow["FileName"].ToString();
                     // Cuts everything up to and including the first underscore found from index 1
                     // on, and the next line does it again. Example: "12_34_report.pdf" becomes
                     // "34_report.pdf", then "report.pdf". A name with no such underscore is left
                     // unchanged, because IndexOf returns -1 and the cut then starts at 0. Since
                     // the search starts at index 1, an underscore in the first position is never
                     // the cut point.
-                    sMessage = sMessage.Substring(sMessage.IndexOf("_", 1) + 1);
-                    sMessage = sMessage.Substring(sMessage.IndexOf("_", 1) + 1);
-                    oDR["DESCRIPTION"] = "Mail Attachment - " + sMessage;
+                    sFileName = sFileName.Substring(sFileName.IndexOf("_", 1) + 1);
+                    sFileName = sFileName.Substring(sFileName.IndexOf("_", 1) + 1);
+                    oDR["DESCRIPTION"] = "Mail Attachment - " + sFileName;
                     // The description is capped at 128 characters. Unlike the file name, no
                     // extension is kept here.
                     if(oDR["DESCRIPTION"].ToString().Length > 128)
                         oDR["DESCRIPTION"] = oDR["DESCRIPTION"].ToString().Substring(0, 128);
-                    oDR["FILE_NAME"] = sMessage;
+                    oDR["FILE_NAME"] = sFileName;
                     if (oDR["FILE_NAME"].ToString().Length > 128)
                         oDR["FILE_NAME"] = oDR["FILE_NAME"].ToString().Substring(0, 100) + Path.GetExtension(oDR["FILE_NAME"].ToString());
                     oDR["TEMP_FILE_URL"] = oRow["AttachmentFilePath"].ToString();
@@ -102,9 +102,9 @@ namespace VelvaTro
                     #endregion
                 }
 
-                if (oNucleus_GateWay.AddAssociatedDocument(ref oInputDS, ref sAllXMLs) != (int)Result.Success)
+                if (oNucleus_GateWay.AddAssociatedDocument(ref oInputDS, ref sGatewayErr) != (int)Result.Success)
                 {
-                    throw new Exception(sAllXMLs);
+                    throw new Exception(sGatewayErr);
                 }
 
             }
@@ -272,14 +272,14 @@ namespace VelvaTro
         public int SetDatabaseType(ref string rsErr)
         {
             string sErr = "";
-            string[] iStatement = new string[1];
+            string[] lStatement = new string[1];
             DataSet oDS = new DataSet();
 
             try
             {
-                iStatement[0] = "*, SELECT DB_TYPE FROM SYS_CONFIG";
+                lStatement[0] = "*, SELECT DB_TYPE FROM SYS_CONFIG";
 
-                if (GetData(iStatement, ref oDS, ref sErr) != (int)Result.Success) throw new Exception(sErr);
+                if (GetData(lStatement, ref oDS, ref sErr) != (int)Result.Success) throw new Exception(sErr);
 
                 // Only the first row of SYS_CONFIG is read.
                 if (oDS == null || oDS.Tables.Count == 0 || oDS.Tables[0].Rows.Count == 0)
@@ -766,8 +766,8 @@ namespace VelvaTro
             {
                 DataTable dt, dt1;
                 DataTable dt2 = new DataTable();
-                string object_type;
-                int iVal;
+                string sObjectName;
+                int iObjectID;
                 string[] sColumns = null;
 
 
@@ -793,15 +793,15 @@ namespace VelvaTro
                 dt2.Merge(dt1);
                 foreach (DataRow oDR in dt2.Rows)
                 {
-                    object_type = Get_ObjectName(oDR["OBJECT_TYPE"].ToString());
+                    sObjectName = Get_ObjectName(oDR["OBJECT_TYPE"].ToString());
                     // OBJECT_ID must be an integer string. Anything else throws, and the catch
                     // below ends the whole loop.
-                    iVal = System.Convert.ToInt32(oDR["OBJECT_ID"].ToString());
+                    iObjectID = System.Convert.ToInt32(oDR["OBJECT_ID"].ToString());
 
-                    sMessage2 = " This is an automated mail set for the " + object_type + ". \r\n";
+                    sMessage2 = " This is an automated mail set for the " + sObjectName + ". \r\n";
                     // Get_ObjectDetails appends the details to sMessage2. On Failed, that user is
                     // skipped with no log entry.
-                    iErr = Get_ObjectDetails(iVal,oDR["OBJECT_TYPE"].ToString(), ref sMessage2,ref rsErr);
+                    iErr = Get_ObjectDetails(iObjectID,oDR["OBJECT_TYPE"].ToString(), ref sMessage2,ref rsErr);
                     if (iErr == (int)Result.Failed)
                     {          
                         continue;
