@@ -554,8 +554,8 @@ namespace VelvaTro
                 dsInput.Tables.Add(dtInputMail);
                 dsInput.AcceptChanges();
 
-                // iMailOperation is reset to SendInternalMail before the send call. GetSchema also received it by
-                // reference.
+                // iMailOperation is reset to SendInternalMail before the send call. GetSchema also
+                // received it by reference.
                 iRetVal = oNucleusMail.MailOperations(ref sToken, ref iMailOperation, ref dsInput, ref saMailErr);
 
                 if (iRetVal != 1)
@@ -1062,8 +1062,8 @@ namespace VelvaTro
                         collSbQuery = null;
                         if (dsout != null && dsout.Tables.Count > 0 && dsout.Tables[0].Rows.Count > 0)
                         {
-                            // The UpdateRoutingDetails schema provides the acknowledgement tables. A -1 return
-                            // throws, which ends the job with false.
+                            // The UpdateRoutingDetails schema provides the acknowledgement tables. A -1
+                            // return throws, which ends the job with false.
                             iRetVal = oNucleusWorkflow.GetSchema(ref sToken, (int)Enumerators.Workflow_Operations.UpdateRoutingDetails, ref dsInAckSeg, ref strbufRetVal);
                             if (iRetVal == -1)
                             {
