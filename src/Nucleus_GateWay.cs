@@ -1727,7 +1727,7 @@ namespace VelvaTro
 						                            WHERE  OBJECT_ID = " + dsout.Tables[0].Rows[i]["TASK_ID"].ToString() + " AND OBJECT_TYPE = 'TSK' ");
                                 collSbQuery.Add(@"*, SELECT  MAIL_SUBJECT,  MAIL_MESSAGE 
 						                            FROM   WBS_NOTIFICATION_CONTENTS 
-						                            WHERE  MAIL_EVENT = 7 
+						                            WHERE  MAIL_EVENT = 1 
 								                    AND WBS_ID = " + dsout.Tables[0].Rows[i]["WBS_ID"].ToString());
                                 iRetVal = schSchedulerTools.GetData(collSbQuery.ToArray(), ref dsLogins, ref sErr);
                                 collSbQuery = null;
@@ -2184,8 +2184,9 @@ namespace VelvaTro
                 }
                 rsMailContent = sManual;
                 // Without a template subject, the subject reads like "Task 'Pump A' is
-                // escalated.", using the object number column.
-                rsSubject = sTemplateSubject.Length > 0 ? sTemplateSubject : eObjectType.ToString() + " '" + dsOutput.Tables[0].Rows[0]["Object_Number"].ToString() + "' is escalated.";
+                // escalated.", using the object number column. When no object row was read (a
+                // template message without a subject), it stays empty for the caller's default.
+                rsSubject = sTemplateSubject.Length > 0 || !dsOutput.Tables[0].Columns.Contains("Object_Number") ? sTemplateSubject : eObjectType.ToString() + " '" + dsOutput.Tables[0].Rows[0]["Object_Number"].ToString() + "' is escalated.";
             }
             catch (Exception ex)
             {

@@ -387,12 +387,15 @@ namespace VelvaTro
                                         oNucleus_GateWay = new Nucleus_GateWay(arrDr_SCHBY[0]["AUTO_SCHEDULED_BY"].ToString());
                                         oDsBUS_IN = new DataSet();
 
-                                        // If the schema request fails, the whole method returns -1
-                                        // at once. Groups not yet processed are skipped, and rsErr
-                                        // is not updated for this failure.
+                                        // A failed schema request is added to rsErr and the loop
+                                        // moves on to the next group.
                                         iRetVal = oNucleus_GateWay.GetSchemaTaskScheduleAndStartWorkflow(ref oDsBUS_IN, ref sUserMessage);
                                         if (iRetVal != 1)
-                                            return -1;
+                                        {
+                                            rsErr += sUserMessage + "\n";
+                                            functionReturnValue = -1;
+                                            continue;
+                                        }
                                         // PROCESS_ID numbering restarts at 1 for each user group.
                                         iRow = 1;
                                         foreach (DataRow oDrOptn in arrDr_SCHBY)
@@ -473,10 +476,11 @@ namespace VelvaTro
         }
 
         /// <summary>
-        /// Creates thumbnails for files whose TN_STATUS is not 1 and marks them done. All errors go
-        /// to a local variable, so the caller gets no signal of failure.
+        /// Creates thumbnails for files whose TN_STATUS is not 1 and marks them done. A file that
+        /// fails is reported in rsErr and the run goes on with the next file.
         /// </summary>
-        public void GenerateThumbNails()
+        /// <returns>1 when every file was handled, else -1</returns>
+        public int GenerateThumbNails(ref string rsErr)
         {
             ThumbnailCreator oThumb = new ThumbnailCreator();
             Bitmap oBitmap = null;
@@ -496,6 +500,7 @@ namespace VelvaTro
             int iIndexFileId = -1;
             int nLastSlashPos = 0;
             int[] iRetUpdVal = new int[1];
+            int iRetVal = -1;
 
             try
             {
@@ -512,6 +517,7 @@ namespace VelvaTro
                 // If either query fails, nothing is processed.
                 if (iRetFileIndex == 1 && iRetFileReplica == 1)
                 {
+                    iRetVal = 1;
                     // Files on server 1 need no replica row, so only the file list must be
                     // non-empty.
                     if (oDsFileIndex != null && oDsFileReplica != null &&
@@ -520,82 +526,91 @@ namespace VelvaTro
                     {
                         foreach (DataRow oDr in oDsFileIndex.Tables[0].Rows)
                         {
-                            sVaultPath = string.Empty;
-                            sTnPath = string.Empty;
-                            int.TryParse(oDr["SERVER_ID"].ToString(), out iServerId);
-                            int.TryParse(oDr["FILE_ID"].ToString(), out iIndexFileId);
+                            try
+                            {
+                                sVaultPath = string.Empty;
+                                sTnPath = string.Empty;
+                                int.TryParse(oDr["SERVER_ID"].ToString(), out iServerId);
+                                int.TryParse(oDr["FILE_ID"].ToString(), out iIndexFileId);
 
-                            // Files on server 1 are read from FILE_INDEX.VAULT_PATH; other servers
-                            // take the path from the matching replica row.
-                            if (iServerId == 1)
-                            {
-                                sVaultPath = oDr["VAULT_PATH"].ToString();
-                            }
-                            else
-                            {
-                                // The loop does not stop at the first match, so when several
-                                // replica rows match, the last one wins.
-                                foreach (DataRow oDrRepl in oDsFileReplica.Tables[0].Rows)
+                                // Files on server 1 are read from FILE_INDEX.VAULT_PATH; other servers
+                                // take the path from the matching replica row.
+                                if (iServerId == 1)
                                 {
-                                    int.TryParse(oDrRepl["FILE_ID"].ToString(), out iFileId);
-                                    if (iFileId == iIndexFileId)
+                                    sVaultPath = oDr["VAULT_PATH"].ToString();
+                                }
+                                else
+                                {
+                                    // The loop does not stop at the first match, so when several
+                                    // replica rows match, the last one wins.
+                                    foreach (DataRow oDrRepl in oDsFileReplica.Tables[0].Rows)
                                     {
-                                        sVaultPath = oDrRepl["VAULT_PATH"].ToString();
+                                        int.TryParse(oDrRepl["FILE_ID"].ToString(), out iFileId);
+                                        if (iFileId == iIndexFileId)
+                                        {
+                                            sVaultPath = oDrRepl["VAULT_PATH"].ToString();
+                                        }
                                     }
                                 }
-                            }
-                            if (sVaultPath != string.Empty)
-                            {
-                                // A file for which no thumbnail can be made is left at its current
-                                // TN_STATUS and is tried again on the next run.
-                                oBitmap = oThumb.GetThumbnail(sVaultPath);
-                                if (oBitmap == null)
+                                if (sVaultPath != string.Empty)
+                                {
+                                    // A file for which no thumbnail can be made is left at its current
+                                    // TN_STATUS and is tried again on the next run.
+                                    oBitmap = oThumb.GetThumbnail(sVaultPath);
+                                    if (oBitmap == null)
+                                    {
+                                        continue;
+                                    }
+
+                                    // The path must contain a backslash; otherwise nLastSlashPos is -1 and
+                                    // Substring throws, which fails this file.
+                                    nLastSlashPos = sVaultPath.LastIndexOf("\\");
+                                    sFolderPath = sVaultPath.Substring(0, nLastSlashPos);
+
+                                    //Verify directory
+                                    if (System.IO.Directory.Exists(sFolderPath))
+                                    {
+                                        // A file already inside a ThumbNails folder gets its thumbnail
+                                        // beside it instead of in a nested folder. For example, file
+                                        // 42 in "D:\\V\\A" is saved as
+                                        // "D:\\V\\A\\ThumbNails\\42thumbnail.jpeg".
+                                        if (!sFolderPath.Contains("ThumbNails"))
+                                        {
+                                            //Combine folder paths
+                                            sFolderPath = System.IO.Path.Combine(sFolderPath, "ThumbNails");
+                                            //Creates the directory with the name attibute
+                                            System.IO.Directory.CreateDirectory(sFolderPath);
+                                        }
+                                        //Set TN_FILE_PATH
+                                        sTnPath = sFolderPath + "\\" + iIndexFileId.ToString() + "thumbnail.jpeg";
+                                        //Saves the thumbnail to physical path, as PNG like Save(path); through a FileStream,
+                                        //since Mono's GDI+ would open the path without MONO_IOMAP's mapping of backslashes
+                                        using (FileStream oFs = File.Create(sTnPath)) oBitmap.Save(oFs, System.Drawing.Imaging.ImageFormat.Png);
+
+                                    }
+                                    //update TN_STATUS and TN_FILE_PATH
+                                    if (sTnPath != null && sTnPath.Length > 0)
+                                    {
+                                        // The path's quotes are doubled for SQL. The status is updated
+                                        // only when a thumbnail was actually saved, which means the
+                                        // source folder existed.
+                                        sUpdSql[0] = "*, UPDATE FILE_INDEX SET TN_STATUS = 1, TN_FILE_PATH = '" + sTnPath.Replace("'", "''") + "' WHERE FILE_ID =" + iIndexFileId.ToString();
+                                        // The result of the update is not checked. A failed update
+                                        // leaves TN_STATUS unchanged, so the file is processed again
+                                        // on the next run.
+                                        ExecuteSQL(sUpdSql, ref iRetUpdVal, ref sErr);
+                                    }
+                                }
+                                else
                                 {
                                     continue;
                                 }
-
-                                // The path must contain a backslash; otherwise nLastSlashPos is -1 and
-                                // Substring throws, which ends the whole run.
-                                nLastSlashPos = sVaultPath.LastIndexOf("\\");
-                                sFolderPath = sVaultPath.Substring(0, nLastSlashPos);
-
-                                //Verify directory
-                                if (System.IO.Directory.Exists(sFolderPath))
-                                {
-                                    // A file already inside a ThumbNails folder gets its thumbnail
-                                    // beside it instead of in a nested folder. For example, file
-                                    // 42 in "D:\\V\\A" is saved as
-                                    // "D:\\V\\A\\ThumbNails\\42thumbnail.jpeg".
-                                    if (!sFolderPath.Contains("ThumbNails"))
-                                    {
-                                        //Combine folder paths
-                                        sFolderPath = System.IO.Path.Combine(sFolderPath, "ThumbNails");
-                                        //Creates the directory with the name attibute
-                                        System.IO.Directory.CreateDirectory(sFolderPath);
-                                    }
-                                    //Set TN_FILE_PATH
-                                    sTnPath = sFolderPath + "\\" + iIndexFileId.ToString() + "thumbnail.jpeg";
-                                    //Saves the thumbnail to physical path, as PNG like Save(path); through a FileStream,
-                                    //since Mono's GDI+ would open the path without MONO_IOMAP's mapping of backslashes
-                                    using (FileStream oFs = File.Create(sTnPath)) oBitmap.Save(oFs, System.Drawing.Imaging.ImageFormat.Png);
-
-                                }
-                                //update TN_STATUS and TN_FILE_PATH
-                                if (sTnPath != null && sTnPath.Length > 0)
-                                {
-                                    // The path's quotes are doubled for SQL. The status is updated
-                                    // only when a thumbnail was actually saved, which means the
-                                    // source folder existed.
-                                    sUpdSql[0] = "*, UPDATE FILE_INDEX SET TN_STATUS = 1, TN_FILE_PATH = '" + sTnPath.Replace("'", "''") + "' WHERE FILE_ID =" + iIndexFileId.ToString();
-                                    // The result of the update is not checked. A failed update
-                                    // leaves TN_STATUS unchanged, so the file is processed again
-                                    // on the next run.
-                                    ExecuteSQL(sUpdSql, ref iRetUpdVal, ref sErr);
-                                }
                             }
-                            else
+                            catch (Exception e)
                             {
-                                continue;
+                                // One file's failure is reported, and the run goes on with the next file.
+                                rsErr += "File " + iIndexFileId.ToString() + " : " + e.Message + "\n";
+                                iRetVal = -1;
                             }
                         }
                     }
@@ -604,9 +619,10 @@ namespace VelvaTro
             }
             catch (Exception e)
             {
-                sErr = e.Message;
+                rsErr += e.Message;
+                iRetVal = -1;
             }
-        
+            return iRetVal;
         }
 
 

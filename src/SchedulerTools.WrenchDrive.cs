@@ -153,7 +153,7 @@ namespace VelvaTro
                                                                                 FROM USER_MSTR UM 
                                                                                 INNER JOIN USER_AUTHENTICATION_DETAILS UAD ON UM.LOGIN_NAME = UAD.LOGIN_NAME
                                                                                 CROSS JOIN WRENCH_DRIVE_PATH_STATIC WDPS 
-                                                                                WHERE ISNULL(WDPS.ORDER_ID,0) > 0 AND UM.LOGIN_ID = {1}
+                                                                                WHERE ISNULL(WDPS.ORDER_ID,0) > 0 AND WDPS.ORDER_ID = {0} AND UM.LOGIN_ID = {1}
                                                                                 AND ISNULL(WDPS.STATIC_PATH,'') <> '' AND UAD.DOMAIN_MACID = '{2}'", nObjectID, nLoginID, sDomainName,nWS_ID,nServerID);
                                                 iReturn = GetData(sCommand, ref dsFinalInfoSecurity, ref sErr);
                                                 if (dsFinalInfoSecurity == null || dsFinalInfoSecurity.Tables.Count < 1 || dsFinalInfoSecurity.Tables[0].Rows.Count < 1)

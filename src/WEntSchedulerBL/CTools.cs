@@ -113,8 +113,7 @@ namespace WEntSchedulerBL
                 case "PUBLISH_PDF_AUTO":
                     return oSchTools.HandlePDFQueue(ref rsLog, ref rsErr);
                 case "GENERATE_THUMBNAILS_AUTO":
-                    oSchTools.GenerateThumbNails();
-                    return 1;
+                    return oSchTools.GenerateThumbNails(ref rsErr);
                 case "WDRIVE_SECURITY_AUTO":
                     iResult = oSchTools.UpdateWrenchDriveSecurity(ref rsErr);
                     if (oSchTools.ManageWrenchDriveCheckOutXml(ref sErr) != 1) iResult = -1;

@@ -80,13 +80,15 @@ namespace VelvaTro.Tests
                 oImage.Save(Path.Combine(sVault, "img.png"), System.Drawing.Imaging.ImageFormat.Png);
             // The vault path as the program expects it, with backslashes.
             string sVaultPath = msRun + "\\vault\\img.png";
+            // File 3, read first, has a path without a backslash: it fails alone and is reported.
             Db.Execute("DELETE FROM FILE_INDEX", "DELETE FROM FILE_REPLICA",
+                "INSERT INTO FILE_INDEX (FILE_ID, VAULT_PATH, SERVER_ID, TN_STATUS) VALUES (3, '" + Path.Combine(sVault, "img.png") + "', 1, 0)",
                 "INSERT INTO FILE_INDEX (FILE_ID, VAULT_PATH, SERVER_ID, TN_STATUS) VALUES (1, '" + sVaultPath + "', 1, 0)",
                 "INSERT INTO FILE_INDEX (FILE_ID, VAULT_PATH, SERVER_ID, TN_STATUS) VALUES (2, '" + sVaultPath + "', 1, 1)");
 
             string sEntry = Db.Tick("GENERATE_THUMBNAILS_AUTO");
 
-            Assert.Contains("GENERATE_THUMBNAILS_AUTO : completed successfully", sEntry);
+            Assert.Contains("GENERATE_THUMBNAILS_AUTO : failed. Error : File 3 : ", sEntry);
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT TN_STATUS FROM FILE_INDEX WHERE FILE_ID = 1")));
             using (Image oThumb = Image.FromFile(Path.Combine(sVault, "ThumbNails", "1thumbnail.jpeg")))
                 Assert.Equal(new Size(128, 64), oThumb.Size);

@@ -20,7 +20,7 @@ namespace VelvaTro.Tests
             Db.Execute(new string[] { "WBS_NOTIFICATION", "WBS_DETAILS", "WBS_HEADER", "ORDER_MASTER", "ORDER_RESOURCES", "USER_MSTR", "SYS_CONFIG",
                 "DOC_INFO", "WF_RUN", "WF_RUN_ROUTING_HISTORY", "WF_TEAM_STAGE_DET", "WBS_TASK_RULES", "WF_RUN_STAGE_RES_LIST", "WF_RUN_STAGE_STATUS",
                 "WF_MAIL_CONFIG", "WF_MAIL_NOTIFICATION_RESOURCE", "WF_MAIL_ESCAL_USERS", "MOM_DETAILS", "MOM_ESCAL", "MOM_AI_ACTIONEE",
-                "DOC_CORRESPONDENCE", "CORR_NOTIFICATION", "CORR_NOTIFICATION_USERS" }.Select(s => "DELETE FROM " + s).ToArray());
+                "DOC_CORRESPONDENCE", "CORR_NOTIFICATION", "CORR_NOTIFICATION_USERS", "WBS_NOTIFICATION_CONTENTS", "TEMPLATE_HEADER" }.Select(s => "DELETE FROM " + s).ToArray());
             Db.Execute(new string[] { "INSERT INTO USER_MSTR (USER_ID, LOGIN_NAME) VALUES (1, 'alice'), (2, 'bob'), (3, 'carol')",
                 "INSERT INTO ORDER_MASTER (ORDER_ID, ORDER_NO, ORDER_DESCRIPTION) VALUES (1, 'P-1', 'Plant')",
                 "INSERT INTO ORDER_RESOURCES (ORDER_ID, LOGIN_NAME) VALUES (1, 'alice'), (1, 'bob')",
@@ -66,6 +66,16 @@ namespace VelvaTro.Tests
             Assert.DoesNotContain("to=bob", sMails);
             Assert.Equal("1,0", string.Join(",", Db.Query("SELECT DAYS_AFTER_START_STATUS FROM WBS_NOTIFICATION ORDER BY TASK_ID").Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
             Assert.Equal("", TickMails("SEND_WBS_ALERTS_AUTO"));
+        }
+
+        [Fact]
+        public void WbsAlertDaysAfterTaskFinishTakesItsOwnCustomText()
+        {
+            Setup("INSERT INTO WBS_DETAILS (TASK_ID, WBS_ID, TASK_NAME, ACT_FINISH_DATE) VALUES (1, 1, 'Pump A', GETDATE() - 5)",
+                "INSERT INTO WBS_NOTIFICATION (TASK_ID, LOGIN_NAME, DAYS_AFTER_FINISH, DAYS_AFTER_FINISH_STATUS) VALUES (1, 'bob', 2, 0)",
+                "INSERT INTO WBS_NOTIFICATION_CONTENTS (WBS_ID, MAIL_EVENT, MAIL_SUBJECT, MAIL_MESSAGE) VALUES (1, 7, 'Task initiated', 'x'), (1, 1, 'Task finished', 'x')");
+
+            Assert.Contains("subject=\"Task finished\" to=bob", TickMails("SEND_WBS_ALERTS_AUTO"));
         }
 
         // Document 1 in a workflow: routing 1 guided to alice and 2 unguided to bob are due, 3 to carol is not.
@@ -121,7 +131,15 @@ namespace VelvaTro.Tests
                 "INSERT INTO WF_RUN_STAGE_RES_LIST (RUN_ID, STAGE_ID, LOGIN_NAME) VALUES (1, 1, 'alice'), (2, 1, 'bob')",
                 "INSERT INTO WF_RUN_STAGE_STATUS (RUN_ID, STAGE_ID, ROUTING_ID, STATUS) VALUES (3, 1, 3, 0)",
                 "INSERT INTO WF_MAIL_CONFIG (WF_MAIL_CONFIG_ID, WF_TEAM_ID, DESTINATION_STAGE_ID, MAIL_OPERATION_ID, OBJECT_TYPE, NOTIFICATION_DUE_HOURS) VALUES (1, 2, 1, 23, 0, 1)",
-                "INSERT INTO WF_MAIL_NOTIFICATION_RESOURCE (WF_MAIL_CONFIG_ID, RESOURCE_TYPE, NOTIFICATION_RESOURCE_ID) VALUES (1, 1, 3)");
+                "INSERT INTO WF_MAIL_NOTIFICATION_RESOURCE (WF_MAIL_CONFIG_ID, RESOURCE_TYPE, NOTIFICATION_RESOURCE_ID) VALUES (1, 1, 3), (2, 1, 3)",
+                // document 2 likewise, at a stage whose mail template has a message and no subject
+                "INSERT INTO DOC_INFO (IDOC_ID, DOC_NO, ORDER_ID) VALUES (2, 'D-002', 1)",
+                "INSERT INTO WF_RUN (RUN_ID, OBJECT_ID, OBJECT_TYPE, WF_TEAM_ID, STATUS) VALUES (4, 2, 'DOC', 3, 0)",
+                "INSERT INTO WF_RUN_ROUTING_HISTORY (ROUTING_ID, ROUTING_SUB_ID, RUN_ID, SENT_DATE, STATUS, GUIDED_UNGUIDED, SENT_TO_STAGE_ID) VALUES (4, 0, 4, GETDATE() - 5, 0, 1, 1)",
+                "INSERT INTO WF_TEAM_STAGE_DET (WF_TEAM_ID, STAGE_ID, STAGE_NAME, TIME_ALLOT, ESC_MAIL_MODE) VALUES (3, 1, 'Approve', 1, 0)",
+                "INSERT INTO WF_RUN_STAGE_STATUS (RUN_ID, STAGE_ID, ROUTING_ID, STATUS) VALUES (4, 1, 4, 0)",
+                "INSERT INTO WF_MAIL_CONFIG (WF_MAIL_CONFIG_ID, WF_TEAM_ID, DESTINATION_STAGE_ID, MAIL_OPERATION_ID, OBJECT_TYPE, NOTIFICATION_DUE_HOURS, MAIL_TEMPLATE_ID) VALUES (2, 3, 1, 23, 0, 1, 1)",
+                "INSERT INTO TEMPLATE_HEADER (TEMPLATE_ID, SUBJECT, MESSAGE) VALUES (1, '', 'Please approve')");
 
             string sMails = TickMails("WF_ESCALATIONS_AUTO");
 
@@ -129,8 +147,9 @@ namespace VelvaTro.Tests
             Assert.Contains("OPERATION_ID=49", sMails);
             Assert.Contains("subject=\"The following task is delayed based on Forecast Completion date\" to=alice", sMails);
             Assert.Contains("subject=\"Document 'D-001' is escalated.\" to=carol", sMails);
+            Assert.Contains("subject=\"Workflow Escalation Alert\" to=carol", sMails);
             Assert.DoesNotContain("to=bob", sMails);
-            Assert.Equal("alice 1,alice 2,carol 0", string.Join(",", Db.Query("SELECT LOGIN_NAME || ' ' || MAIL_TYPE FROM WF_MAIL_ESCAL_USERS ORDER BY 1").Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
+            Assert.Equal("alice 1,alice 2,carol 0,carol 0", string.Join(",", Db.Query("SELECT LOGIN_NAME || ' ' || MAIL_TYPE FROM WF_MAIL_ESCAL_USERS ORDER BY 1").Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
             Assert.Equal("", TickMails("WF_ESCALATIONS_AUTO"));
         }
 

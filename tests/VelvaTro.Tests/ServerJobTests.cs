@@ -43,24 +43,26 @@ namespace VelvaTro.Tests
                 "INSERT INTO USER_MSTR (USER_ID, LOGIN_ID, LOGIN_NAME) VALUES (2, 2, 'bob')",
                 "INSERT INTO USER_AUTHENTICATION_DETAILS (LOGIN_NAME, WINDOWS_USER_NAME, DOMAIN_MACID) VALUES ('alice', 'alice_w', '" + sDomain + "')",
                 "INSERT INTO ORDER_RESOURCES (ORDER_ID, LOGIN_NAME) VALUES (10, 'alice')",
-                "INSERT INTO WRENCH_DRIVE_PATH_STATIC (ORDER_ID, STATIC_PATH) VALUES (10, 'W:\\Orders\\10')",
+                "INSERT INTO WRENCH_DRIVE_PATH_STATIC (ORDER_ID, STATIC_PATH) VALUES (10, 'W:\\Orders\\10'), (11, 'W:\\Orders\\11')",
                 "INSERT INTO WRENCH_DRIVE_PATH_STATIC (GENO_KEY, STATIC_PATH) VALUES (7, 'W:\\Geno\\7')",
                 "INSERT INTO SEC_GENEALOGY_USER (LOGIN_NAME, GENO_KEY, CAN_VIEW_WORK_IN_PROGRESS) VALUES ('alice', 7, 1)",
                 "INSERT INTO DOC_INFO (IDOC_ID, FILE_ID) VALUES (100, 200)",
                 "INSERT INTO FILE_INDEX (FILE_ID, VAULT_PATH, SERVER_ID, VAULT_TYPE, IS_CHECKEDOUT, COUT_BY) VALUES (200, '" + sShare + "/Vault/200.dwg', 1, 1, 1, 'alice')",
-                // 1 order folder, 2 genealogy folder, 3 document: due; 4 bob has no Windows account
-                "INSERT INTO WRENCH_DRIVE_AFFECTIVITY (WS_ID, OBJECT_ID, OBJECT_TYPE, OPERATION_ID, LOGIN_ID) VALUES (1, 10, 5, 1, 1), (2, 7, 10, 1, 1), (3, 100, 0, 1, 1), (4, 10, 5, 1, 2)",
-                "INSERT INTO WRENCH_DRIVE_AFFECTIVITY_STATUS (WS_ID, SERVER_ID, STATUS) VALUES (1, 1, 0), (2, 1, 0), (3, 1, 0), (4, 1, 0)");
+                // 1 order folder, 2 genealogy folder, 3 document: due; 4 bob has no Windows account; 5 alice leaves order 11
+                "INSERT INTO WRENCH_DRIVE_AFFECTIVITY (WS_ID, OBJECT_ID, OBJECT_TYPE, OPERATION_ID, LOGIN_ID) VALUES (1, 10, 5, 1, 1), (2, 7, 10, 1, 1), (3, 100, 0, 1, 1), (4, 10, 5, 1, 2), (5, 11, 5, 2, 1)",
+                "INSERT INTO WRENCH_DRIVE_AFFECTIVITY_STATUS (WS_ID, SERVER_ID, STATUS) VALUES (1, 1, 0), (2, 1, 0), (3, 1, 0), (4, 1, 0), (5, 1, 0)");
             File.Delete(Path.Combine(sShare, "TEMP/Checkout.xml"));
             int iFrom = CallCount();
 
             string sEntry = Db.Tick("WDRIVE_SECURITY_AUTO");
 
             Assert.Contains("WDRIVE_SECURITY_AUTO : completed successfully", sEntry);
-            Assert.Equal("1,1,1,0", string.Join(",", Db.Query("SELECT STATUS FROM WRENCH_DRIVE_AFFECTIVITY_STATUS ORDER BY WS_ID").Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
+            Assert.Equal("1,1,1,0,1", string.Join(",", Db.Query("SELECT STATUS FROM WRENCH_DRIVE_AFFECTIVITY_STATUS ORDER BY WS_ID").Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
             string sCalls = CallsSince(iFrom);
             Assert.Contains("DIRECTORY_PATH=" + sShare + "\\Orders\\10, WS_ID=1", sCalls);
             Assert.Contains("DIRECTORY_PATH=" + sShare + "\\Geno\\7, WS_ID=2", sCalls);
+            Assert.Contains("DIRECTORY_PATH=" + sShare + "\\Orders\\11, WS_ID=5", sCalls);
+            Assert.DoesNotContain("DIRECTORY_PATH=" + sShare + "\\Orders\\10, WS_ID=5", sCalls);
             Assert.Contains("ManageWrenchDriveDocument\t1\tiFileID=200", sCalls);
             Assert.Contains("<PATH>W:/Vault/200.dwg</PATH>", File.ReadAllText(Path.Combine(sShare, "TEMP/Checkout.xml")));
             Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT DOC_DIRTY FROM SERVER_OBJECT_DIRTY_STATUS WHERE SERVER_ID = 1")));
