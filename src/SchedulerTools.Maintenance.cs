@@ -477,9 +477,8 @@ namespace VelvaTro
 
         /// <summary>
         /// Creates thumbnails for files whose TN_STATUS is not 1 and marks them done. A file that
-        /// fails is reported in rsErr and the run goes on with the next file.
+        /// fails is reported in rsErr, the result becomes -1 and the run goes on with the next file.
         /// </summary>
-        /// <returns>1 when every file was handled, else -1</returns>
         public int GenerateThumbNails(ref string rsErr)
         {
             ThumbnailCreator oThumb = new ThumbnailCreator();
